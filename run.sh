@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# ./run.sh GALTENIX <command> [args] | ./run.sh UpdFlsDeCmp [args]
+# Builds where needed, starts the stand-in server (stubs/StubServer) on 127.0.0.1 for the commands that
+# call a remote service, then runs the program under Mono.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd)
+program=${1:?usage: ./run.sh GALTENIX|UpdFlsDeCmp [args]}; shift
+[ -d "$here/GALTENIX/bin" ] || dotnet build "$here/GALTENIX.slnx" >/dev/null
+export MONO_IOMAP=all
+case "$program ${1:-}" in
+  "GALTENIX rss"*|"GALTENIX notice"*|"GALTENIX contents"*|"GALTENIX parts"*|UpdFlsDeCmp*)
+    mono "$here/stubs/StubServer/bin/Debug/net48/StubServer.exe" "${STUB_PORT:-8765}" "${STUB_DATA:-$here/stubs/data}" &
+    server=$!
+    trap 'kill $server 2>/dev/null' EXIT
+    sleep 1 ;;
+esac
+exe=$(ls "$here"/*/bin/Debug/net48/"$program".exe | head -n 1)
+mono "$exe" "$@"
