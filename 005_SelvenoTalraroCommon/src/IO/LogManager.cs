@@ -128,7 +128,9 @@ namespace Selveno.Talraro.Common.IO
         {
             Non = 0,
             Debug = 0x100,
-            SpDebug = 0x200
+            SpDebug = 0x200,
+            File = 0x400,
+            appleft = 0x800
         }
 
         public OutMode NowMode { get; set; }

@@ -1,4 +1,5 @@
 using System.IO;
+using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 
 namespace Selveno.Talraro.WWW.DBAccess
 {

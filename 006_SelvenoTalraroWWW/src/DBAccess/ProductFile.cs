@@ -10,7 +10,7 @@ using System.Resources;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Selveno.Talraro.WWW.KenzaiService.MainClass;
+using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 using System.Windows;
 using static Selveno.Talraro.Common.GALTENIX.SystemStruct;
 using Ionic.Zip;
