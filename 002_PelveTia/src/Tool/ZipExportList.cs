@@ -256,7 +256,7 @@ namespace PelveTia.Tool
                 if (!string.IsNullOrEmpty(guid))
                     name = name + "_" + guid + "";
 
-                var zipoutpath = Path.Combine(folderBrowser2.SelectedPath, Selveno.Talraro.Common.Constant.CommonFile.Zip.AddExtention(name));
+                var zipoutpath = Path.Combine(folderBrowser2.SelectedPath, Selveno.Talraro.Common.CommonFile.Zip.AddExtention(name));
                 var zipoutpath_galtenix = Path.Combine(folderBrowser2.SelectedPath, Selveno.Talraro.Common.Constant.GaltenixFile.Zip.ReplaceExtention(name));
 
                 // The archive is first saved under the tool's own extension and moved to the

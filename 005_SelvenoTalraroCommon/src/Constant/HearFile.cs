@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Selveno.Talraro.Common.GALTENIX.SystemStruct;
+using static Selveno.Talraro.Common.GALTENIX.SystemStruct;
 
 namespace Selveno.Talraro.Common.Constant
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
-using Selveno.Talraro.Common.GALTENIX.SystemStruct;
+using static Selveno.Talraro.Common.GALTENIX.SystemStruct;
 
 namespace Selveno.Talraro.Common.Constant
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Selveno.Talraro.Common.GALTENIX;
 using Selveno.Talraro.Common.CustomControl;
+using ExListViewSubitem = Selveno.Talraro.Common.CustomControl.ExListViewSubitem;
 using Selveno.Talraro.Common.Forms;
 
 namespace Selveno.Talraro.Common.Forms
