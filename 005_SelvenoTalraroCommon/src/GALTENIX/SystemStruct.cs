@@ -164,6 +164,11 @@ namespace Selveno.Talraro.Common.GALTENIX
             genRender,
             [Label("GUID")]
             GUID,
+            /// <summary>
+            /// DATASTATION_VER2のGUIDフォルダ
+            /// </summary>
+            [Label("GuidV2")]
+            GuidV2,
             [Label("handImage")]
             handImage,
             [Label("hatching")]
@@ -346,6 +351,7 @@ namespace Selveno.Talraro.Common.GALTENIX
                 case EN.genLight: return getRootLabel(EN.master);
                 case EN.genRender: return getRootLabel(EN.master);
                 case EN.GUID: return getRootLabel(EN.master);
+                case EN.GuidV2: return getRootLabel(EN.master);
                 case EN.handImage: return getRootLabel(EN.master);
                 case EN.hatching: return getRootLabel(EN.master);
                 case EN.hearing: return getRootLabel(EN.master);

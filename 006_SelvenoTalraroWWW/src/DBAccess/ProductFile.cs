@@ -1,6 +1,5 @@
 using Selveno.Talraro.Common;
 using Selveno.Talraro.Common.Constant;
-using Selveno.Talraro.Common.Tools;
 using Selveno.Talraro.Common.XML;
 using System;
 using System.Collections.Generic;
@@ -262,7 +261,7 @@ namespace Selveno.Talraro.WWW.DBAccess
 					case 2:
 						return SystemStruct.GetFullPath(SystemStruct.EN.GuidV2);
 					default:
-						return SystemStruct.GetFullPath(SystemStruct.EN.Guid);
+						return SystemStruct.GetFullPath(SystemStruct.EN.GUID);
 				}
 			};
 

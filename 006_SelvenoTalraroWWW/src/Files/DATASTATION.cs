@@ -64,7 +64,7 @@ namespace Selveno.Talraro.WWW.Files
             // are counted.
             PelveTia.DataSet.wk_item_dlDataTable LocalItemDataTable = @base.wk_item_dlTableAdapter.GetData();
 
-            var ItemData = LocalItemDataTable.Where(data => !Extensions.IsNullOrEmpty(data.GUID));
+            var ItemData = LocalItemDataTable.Where(data => !ExtensionMethods.IsNullOrEmpty(data.GUID));
             DialogResult result = DialogResult.Yes;
             try
             {
