@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Selveno.Talraro.Common.GALTENIX;
+using Selveno.Talraro.Common.IO;
 
 namespace GALTENIX.Start
 {
@@ -21,6 +23,7 @@ namespace GALTENIX.Start
                 Console.Error.WriteLine("usage: GALTENIX.exe <command> [args]");
                 return 2;
             }
+            LogManager.Current.SetRootDir(Temp.Roaming);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try

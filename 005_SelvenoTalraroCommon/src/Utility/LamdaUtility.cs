@@ -58,7 +58,7 @@ namespace Selveno.Talraro.Common.Utility
             OR = 0
         }
 
-        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains");
+        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
         private readonly MethodInfo ToLower = typeof(string).GetMethod("ToLower", Type.EmptyTypes);
 
         private class LamdaUtilityQuery
@@ -179,9 +179,8 @@ namespace Selveno.Talraro.Common.Utility
                                     break;
                                 case "Int64":
                                     {
-                                        int outnum;
-                                        int.TryParse(keyword.ToString(), out outnum);
-                                        Int64 outInt64 = Convert.ToInt32(outnum);
+                                        Int64 outInt64;
+                                        Int64.TryParse(keyword.ToString(), out outInt64);
                                         con = Expression.Constant(outInt64);
                                     }
                                     break;
