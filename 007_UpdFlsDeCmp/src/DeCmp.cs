@@ -31,7 +31,7 @@ namespace UpdFlsDeCmp
 		public void DeCompression(string zipPath, string folderPath, bool bOnlySetup)
 		{
 			//解凍
-			using (var zip = ZipFile.Read(zipPath, Encoding.GetEncoding("shift_jis")))
+			using (var zip = ZipFile.Read(zipPath, new ReadOptions() { Encoding = Encoding.GetEncoding("shift_jis") }))
 			{
 				//Zipの解凍中のイベントハンドラを登録する。
 				zip.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(zip_ExtractProgress);
