@@ -119,7 +119,7 @@ namespace GALTENIX
         /// </summary>
         public static DirectoryInfo MasterDefault_material
         {
-            get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.標準外構紙保存)); }
+            get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.default_material)); }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace GALTENIX
         public static DirectoryInfo MasterFavorites
         {
             // Falls back to the shared favorites path from SystemStruct when kind 5 has no node.
-            get { return MasterData(5) ?? new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.お気に入り共通)); }
+            get { return MasterData(5) ?? new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.favorites)); }
         }
 
         /// <summary>
@@ -147,12 +147,12 @@ namespace GALTENIX
         #region FileInfo
 
 
-        public static DirectoryInfo IppanH { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.一般h)); } }
+        public static DirectoryInfo IppanH { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.IppanH)); } }
 
-        public static DirectoryInfo ShosaiH { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.詳細h)); } }
+        public static DirectoryInfo ShosaiH { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.ShosaiH)); } }
 
-        public static DirectoryInfo Osamari { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.一般mpt)); } }
-        public static DirectoryInfo Kana { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.ふり)); } }
+        public static DirectoryInfo Osamari { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.Osamari)); } }
+        public static DirectoryInfo Kana { get { return new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.Kana)); } }
 
         #endregion
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Selveno.Talraro.Common.ExCore;
-using Selveno.Talraro.Common.ExString.Package;
 using System.Drawing;
 using Selveno.Talraro.Common.GALTENIX;
 using Selveno.Talraro.Common.ExImage;
@@ -43,7 +41,7 @@ namespace GALTENIX
             /// <summary>
             /// ファイル情報
             /// </summary>
-            public FileInfo File { get { return new FileInfo(Path.Combine(Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(SystemStruct.EN.Images), this.FileName)); } }
+            public FileInfo File { get { return new FileInfo(Path.Combine(Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(SystemStruct.EN.Resources), this.FileName)); } }
             
             /// <summary>
             /// 画像

@@ -4,20 +4,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using Selveno.Talraro.Common;
-using Selveno.Talraro.Common.Xml;
 using Selveno.Talraro.Common.Utility;
-using Selveno.Talraro.Common.UpdateControl.Vxxx;
 using Selveno.Talraro.Common.GALTENIX;
-using Selveno.Talraro.Common.SqlHandler;
-using Selveno.Talraro.Common.Registration.Vxxx;
-using Selveno.Talraro.Common.FileIo;
-using Selveno.Talraro.Common.WebServices;
-using CacBCL = GALTENIX.Business.Client;
 using Selveno.Talraro.Common.Constant;
 
 using System.Data.SqlClient;
 using Selveno.Talraro.Common.DB;
-using Selveno.Talraro.Common.DCommon;
 
 namespace GALTENIX {
     [Obsolete("複数システム化に伴い、廃止予定。Selveno.Talraro.Common.Constant.MyDocStruct,を使用してください。Selveno.Talraro.Common.GALTENIX.SystemStruct")]

@@ -1,6 +1,5 @@
 using Selveno.Talraro.Common.DB;
 using Microsoft.Win32;
-using Selveno.Talraro.Common.Xml;
 using Selveno.Talraro.Common.Utility;
 using Selveno.Talraro.Common.GALTENIX;
 using System.Data.SqlClient;

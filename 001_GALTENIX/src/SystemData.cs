@@ -5,25 +5,15 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using Selveno.Talraro.Common.Xml;
 using Selveno.Talraro.Common.Utility;
-using Selveno.Talraro.Common.UpdateControl.Vxxx;
 using Selveno.Talraro.Common.GALTENIX;
-using Selveno.Talraro.Common.SqlHandler;
-using Selveno.Talraro.Common.Registration.Vxxx;
-using Selveno.Talraro.Common.FileIo;
-using Selveno.Talraro.Common.WebServices;
-using CacBCL = GALTENIX.Business.Client;
 using Selveno.Talraro.Common.Constant;
 
 using System.Data;
 using System.Data.SqlClient;
 using Selveno.Talraro.Common.DB;
-using Selveno.Talraro.Common.DCommon;
 using Selveno.Talraro.Common.Auth;
 using Selveno.Talraro.Common.Process;
-using Selveno.Talraro.Common.UpdateControl;
-using Selveno.Talraro.Express;
 using Selveno.Talraro.Common.Win32;
 
 namespace GALTENIX {
@@ -127,7 +117,7 @@ namespace GALTENIX {
         // 自動圧縮データ格納場所ディレクトリ名
         public static string UpdateDat_Autozip {
             get {
-                return Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.Data), GaltenixFile.UpdateDat.Name);
+                return Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.autozip), GaltenixFile.UpdateDat.Name);
             }
         }
 
@@ -618,7 +608,7 @@ namespace GALTENIX {
                 // The decryption key comes from the entry assembly's GuidAttribute, so the value
                 // decrypts only under an entry assembly carrying the same attribute. DecryptData
                 // replaces the serial in place.
-                using (EncryptAES encrypt = new EncryptAES(Assembly.GetEntryAssembly().GetCustomAttribute<GuidAttribute>().ToString())) {
+                using (EncryptAES encrypt = new EncryptAES(Assembly.GetEntryAssembly().GetCustomAttribute<GuidAttribute>().Value)) {
                     string serial = ExRegistry.LocalMachineGetValue(SystemData.CAD_LM_Key, "Serial");
                     encrypt.DecryptData(ref serial);
                     return serial;

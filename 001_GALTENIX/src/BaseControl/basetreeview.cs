@@ -48,7 +48,7 @@ namespace GALTENIX.BaseControl
                 // A TreeNode can belong to only one collection at a time, so it is detached before
                 // being added again.
                 kv.Value.Remove();
-                Nodes.Add(kv.Value);
+                nodes.Add(kv.Value);
             }
         }
 

@@ -21,7 +21,7 @@ namespace GALTENIX.BukkenThumbnail
 
         private void Load()
         {
-            string path = SystemStruct.GetFullPath(SystemStruct.EN.IconOverLay);
+            string path = SystemStruct.GetFullPath(SystemStruct.EN.fIconOverLay);
 
             // The count under "num" bounds the scan; keys are four-digit, one-based, so entry 1 is
             // read as "0001".
@@ -44,7 +44,7 @@ namespace GALTENIX.BukkenThumbnail
             public int Alpha;
             public IconSet(string[] val)
             {
-                FileName = Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.Images), val[1]);
+                FileName = Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.Resources), val[1]);
                 // Alpha is optional and defaults to 255; a non-numeric third field throws from
                 // int.Parse.
                 Alpha = val.Length > 2 ? int.Parse(val[2]) : 255;

@@ -1,0 +1,9 @@
+namespace GALTENIX.BaseControl
+{
+    /// <summary>
+    /// GALTENIX のボタン
+    /// </summary>
+    public class BaseButton : System.Windows.Forms.Button
+    {
+    }
+}

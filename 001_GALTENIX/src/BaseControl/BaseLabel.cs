@@ -1,0 +1,9 @@
+namespace GALTENIX.BaseControl
+{
+    /// <summary>
+    /// GALTENIX のラベル
+    /// </summary>
+    public class BaseLabel : Selveno.Talraro.Common.CustomControl.ExLabel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GALTENIX.BaseControl
+{
+    /// <summary>
+    /// GALTENIX のテキストボックス
+    /// </summary>
+    public class BaseTextBox : Selveno.Talraro.Common.CustomControl.ExTextBox
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace GALTENIX.DbClass.Connector
+{
+    /// <summary>
+    /// 識別子と名前の組 (getFieldObj's table of Field members and their column names).
+    /// </summary>
+    public class c<TId, TName>
+    {
+        public TId id;
+        public TName name;
+
+        public c(TId id, TName name)
+        {
+            this.id = id;
+            this.name = name;
+        }
+    }
+}
