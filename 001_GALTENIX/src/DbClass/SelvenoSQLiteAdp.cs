@@ -89,8 +89,9 @@ namespace GALTENIX.DbClass {
         /// <param name="intDbType">DB上のデータタイプ</param>
         /// <returns>パラメータオブジェクト</returns>
         public DbParameter getParameter(string strValue, int intDbType) {
-            OleDbType eDbType = (OleDbType)intDbType;
-            return new OleDbParameter(strValue, eDbType);
+            // Mono has no OleDb (OleDbParameter throws NotImplementedException); only the Value is
+            // passed on (see ExecuteNonQuery), so a SQLite parameter of that name serves.
+            return new SQLiteParameter(strValue);
         }
         /// <summary>
         /// パラメータクラスを取得
