@@ -46,7 +46,7 @@ namespace PelveTia
 			BackgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(this.BackgroundWorker1_ProgressChanged);
 			BackgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.BackgroundWorker1_RunWorkerCompleted);
 			this.InitializeComponent();
-			DirComponent = new DirectoryInfo(Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(SystemStruct.EN.Components));
+			DirComponent = new DirectoryInfo(Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(SystemStruct.EN.component));
 			DirFavorite = GALTENIX.GALTENIXPath.MasterFavorites;
 			minimum = 0;
 			maximum = 100;
@@ -135,12 +135,12 @@ namespace PelveTia
 							// A file directly in the components root has a directory path exactly
 							// as long as the root, so it gets no virtual path and is skipped. Only
 							// files in subfolders are migrated.
-							if (plan.Directory.FullName.Length != SystemStruct.GetFullPath(SystemStruct.EN.Components).Length)
+							if (plan.Directory.FullName.Length != SystemStruct.GetFullPath(SystemStruct.EN.component).Length)
 							{
 								// The +1 drops the separator after the root. For example, root
 								// "C:\C" and folder "C:\C\a\b" give "a\b", and with title "x" the
 								// virtual path is "a\b\x".
-								string vpath = Path.Combine(plan.Directory.FullName.Substring(SystemStruct.GetFullPath(SystemStruct.EN.Components).Length + 1), Title);
+								string vpath = Path.Combine(plan.Directory.FullName.Substring(SystemStruct.GetFullPath(SystemStruct.EN.component).Length + 1), Title);
 								// A virtual path that is already recorded under the favourites
 								// kind is skipped without counting, so running the migration again
 								// adds no duplicates.

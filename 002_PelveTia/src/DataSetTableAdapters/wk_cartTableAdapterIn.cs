@@ -5,6 +5,7 @@ namespace PelveTia.DataSetTableAdapters
     using System.Data;
     using System.Data.SQLite;
     using System.Text;
+    using DataSet = PelveTia.DataSet;
 
     /// <summary>
     /// This wraps the generated wk_cart adapter so every call first points the connection at

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using static alib.Debug;
-using static alib.ErrorCode;
 
 namespace PelveTia.DataSetTableAdapters
 {

@@ -5,9 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using static PelveTia.DataSet;
-using alib;
-using static alib.Debug;
-using static alib.ErrorCode;
 
 namespace PelveTia.DataSetTableAdapters
 {

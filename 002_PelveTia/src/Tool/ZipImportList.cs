@@ -572,7 +572,7 @@ namespace PelveTia.Tool
 					if (Path.GetFileName(fi.FullName).Equals("syslayout.xml", StringComparison.OrdinalIgnoreCase))
 					{
 						FLayout flayout = XML<FLayout>.XMLReaderSt(fi.FullName);
-						string layoutbase = Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(Selveno.Talraro.Common.GALTENIX.SystemStruct.EN.Kind57);
+						string layoutbase = Selveno.Talraro.Common.GALTENIX.SystemStruct.GetFullPath(Selveno.Talraro.Common.GALTENIX.SystemStruct.EN.layout);
 						string newlayoutpath = Path.Combine(layoutbase, flayout.GUID);
 						// Rejects a GUID that would resolve outside the layout folder, for example
 						// one that contains "..".

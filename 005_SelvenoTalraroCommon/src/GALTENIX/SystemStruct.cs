@@ -274,6 +274,13 @@ namespace Selveno.Talraro.Common.GALTENIX
             fIconOverLay,
         }
         /// <summary>
+        /// Kinds of the cart folders (wk_cart.Kind): DirFavor is that of the favourites, 5.
+        /// </summary>
+        public enum SMC
+        {
+            DirFavor = 5,
+        }
+        /// <summary>
         /// Builds a new FileInfo for the running executable on every access.
         /// </summary>
         public static FileInfo AppInfo => new FileInfo(Application.ExecutablePath);
