@@ -9,6 +9,12 @@ namespace GALTENIX.BaseControl
     /// </summary>
     public class BaseListView : Selveno.Talraro.Common.CustomControl.ExListView
     {
+        /// <summary>Whether the list writes a log (set by the dialogs' designers).</summary>
+        public bool OutputLog { get; set; }
+
+        /// <summary>The folder the list shows (set by the dialogs' designers).</summary>
+        public string Path { get; set; }
+
         /// <summary>
         /// Sorts the items by the text of one column, as a string or as an integer (ColumnModes
         /// gives the mode of each column). Setting the same Column again turns the order round.
