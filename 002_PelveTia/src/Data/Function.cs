@@ -32,20 +32,20 @@ namespace PelveTia.Data
                 //明確に合わせる
                 switch (val)
                 {
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.Standardx86:
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.Standardx64:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.Local:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.Share:
                         kind = 1;
                         break;
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxMasterx86:
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxMasterx64:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.LocalContents:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.ShareContents:
                         kind = 2;
                         break;
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxDeviceDatax86:
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxDeviceDatax64:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.LocalFavorites:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.ShareFavorites:
                         kind = 5;
                         break;
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxDeviceRestrictionx86:
-                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.DNxDeviceRestrictionx64:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.LocalCatalog:
+                    case GALTENIX.GALTENIXPath.DBsetting.DBKind.ShareCatalog:
                         kind = 6;
                         break;
                 }

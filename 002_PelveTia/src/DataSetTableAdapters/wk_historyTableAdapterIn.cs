@@ -24,7 +24,7 @@ namespace PelveTia.DataSetTableAdapters
             {
                 // Rebuilt from DbPath on every read, so a new DbPath is used from the next call
                 // on.
-                return DB.SQLite.ConnectionStringBuilder(DbPath, "").ToString();
+                return Selveno.Talraro.Common.DB.SQLite.ConnectionStringBuilder(DbPath, "").ToString();
             }
         }
 

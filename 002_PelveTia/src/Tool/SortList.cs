@@ -3,7 +3,7 @@ using GALTENIX.BaseControl;
 using static GALTENIX.BaseControl.BaseListView;
 using GALTENIX.DbClass.Connector;
 using static GALTENIX.DbClass.Connector.cCnWkCart;
-using GALTENIX.Enums;
+using static GALTENIX.Enums;
 using Selveno.Talraro.Common.ExImage;
 using System;
 using System.Collections.Generic;

@@ -10,9 +10,9 @@ using System.IO;
 using GALTENIX.SystemXml;
 using Ionic.Zip;
 using Ionic.Zlib;
-using GALTENIX.BaseControl.BaseListView;
+using static GALTENIX.BaseControl.BaseListView;
 using System.Linq;
-using GALTENIX.BaseControl.BaseTreeView;
+using static GALTENIX.BaseControl.BaseTreeView;
 using PelveTia.Data;
 using Selveno.Talraro.Common.XML;
 
@@ -207,7 +207,7 @@ namespace PelveTia.Tool
 
             // Nothing is written unless the target folder is named as a GUID. The dialog then
             // stays open.
-            if (!Selveno.Talraro.Common.Extensions.IsGuid(target.Name)) return;
+            if (!Selveno.Talraro.Common.ExtensionMethods.IsGuid(target.Name)) return;
 
             using (var zip = new Ionic.Zip.ZipFile())
             {

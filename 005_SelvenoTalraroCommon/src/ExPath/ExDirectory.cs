@@ -6,7 +6,7 @@ namespace Selveno.Talraro.Common.ExPath
     /// <summary>
     /// フォルダ パスの補助
     /// </summary>
-    public class ExDirectory
+    public partial class ExDirectory
     {
         /// <summary>
         /// パスのドライブ種別を取得する。UNC パス (\\server\share\...) は Unknown、ルートの無いパスは
