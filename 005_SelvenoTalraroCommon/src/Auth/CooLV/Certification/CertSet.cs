@@ -1,4 +1,3 @@
-using Selveno.Talraro.Common.Auth.CooLV.Security;
 using Selveno.Talraro.Common.GALTENIX;
 using System;
 using System.Collections.Generic;

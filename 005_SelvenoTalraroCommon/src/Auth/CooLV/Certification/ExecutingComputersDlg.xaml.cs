@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Selveno.Talraro.Common.Auth.CooLV;
-using Selveno.Talraro.Common.Auth.CooLV.Param;
 using Selveno.Talraro.Common.CertificationService;
 
 namespace Selveno.Talraro.Common.Auth.CooLV.Certification

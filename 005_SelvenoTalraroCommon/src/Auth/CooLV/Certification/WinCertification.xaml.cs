@@ -5,9 +5,7 @@ using System.Windows.Input;
 
 using Selveno.Talraro.Common.Auth.CooLV;
 using Selveno.Talraro.Common.CertificationService;
-using Selveno.Talraro.Common.Auth.CooLV.Security;
 using Microsoft.Win32;
-using Selveno.Talraro.Common.Auth.CooLV.Param;
 using Selveno.Talraro.Common.Auth.CooLV.GUI;
 
 
