@@ -14,5 +14,13 @@ case "$program ${1:-}" in
     trap 'kill $server 2>/dev/null' EXIT
     sleep 1 ;;
 esac
+case "$program ${1:-}" in
+  "GALTENIX contents"*|"GALTENIX parts"*)
+    # The contents URL (HKLM <company>\<product>\standard, Mono's registry) points at the stand-in; the
+    # user name "galtenix@" meets WebSet's rule for the contents host. Install root: /tmp/galtenix unless set.
+    csharp -e 'var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("software\\サンプル商事\\Buildvisor GALTENIX\\standard");
+      k.SetValue("url_contents_primary", "http://galtenix@127.0.0.1:'"${STUB_PORT:-8765}"'/");
+      if (k.GetValue("InstallPath") == null) k.SetValue("InstallPath", "/tmp/galtenix");' >/dev/null ;;
+esac
 exe=$(ls "$here"/*/bin/Debug/net48/"$program".exe | head -n 1)
 mono "$exe" "$@"
