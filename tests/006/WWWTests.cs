@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Ionic.Zip;
+using Selveno.Talraro.Common;
+using Selveno.Talraro.Common.GALTENIX;
+using Selveno.Talraro.Common.Win32;
+using Selveno.Talraro.Common.XML;
+using Selveno.Talraro.WWW.DBAccess;
+using Xunit;
+using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
+
+namespace Tests.P006
+{
+    public class WWWTests
+    {
+        private static string NewDir()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "t006", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>The stand-in server on a free port; the registry's contents URL points at it.</summary>
+        private static StubServer.Server StartServer(string data)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var server = new StubServer.Server(port, data);
+            ExRegistry.LocalMachineSetValue(RegSet.LM_Key, "url_contents_primary", $"http://galtenix@127.0.0.1:{port}/");
+            return server;
+        }
+
+        private static void MakeSpz(string path, string guid)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using var zip = new ZipFile();
+            zip.AddEntry(Path.GetFileNameWithoutExtension(path) + ".db", new byte[] { 1, 2, 3 });
+            zip.AddEntry(guid + "/" + guid + ".gdp", "part " + guid);
+            zip.Save(path);
+        }
+
+        [Fact] // W1
+        public void ContentsDownloadsTheListedPackagesAndUnpacksTheirPartFolders()
+        {
+            var data = NewDir();
+            var list = Path.Combine(data, "download", "DATASTATION_VER0", "datastation_List.csv");
+            Directory.CreateDirectory(Path.GetDirectoryName(list));
+            File.WriteAllText(list, "No,NAME,Description\r\n1,pack_a.spz,外構\r\n2,pack_b.spz,建具\r\n", ExResources.UseEncoding);
+            var guids = new[] { Guid.NewGuid().ToString().ToUpper(), Guid.NewGuid().ToString().ToUpper() };
+            MakeSpz(Path.Combine(data, "download", "DATASTATION_VER1", "pack_a.spz"), guids[0]);
+            MakeSpz(Path.Combine(data, "download", "DATASTATION_VER2", "pack_b.spz"), guids[1]);
+            if (File.Exists(Temp.DATASTATION2)) File.Delete(Temp.DATASTATION2);
+
+            using (StartServer(data))
+            {
+                SystemStruct.Root = NewDir();
+                var contents = Assembly.Load("GALTENIX").GetType("GALTENIX.Start.Program").GetMethod("Contents", BindingFlags.Static | BindingFlags.NonPublic);
+                Assert.Equal(0, contents.Invoke(null, new object[] { new string[0] }));
+                Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.GUID), g, g + ".gdp"))));
+            }
+            var saved = XML<Settings>.XMLReaderSt(Temp.DATASTATION2);
+            Assert.Equal(new[] { "pack_a.spz", "pack_b.spz" }, saved.EntryFiles.Select(a => a.NAME));
+            Assert.All(saved.EntryFiles, a => Assert.Equal(FileAcquisition.Latest, a.Acquisition));
+        }
+    }
+}
