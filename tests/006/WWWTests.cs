@@ -10,6 +10,7 @@ using Selveno.Talraro.Common.GALTENIX;
 using Selveno.Talraro.Common.Win32;
 using Selveno.Talraro.Common.XML;
 using Selveno.Talraro.WWW.DBAccess;
+using Selveno.Talraro.WWW.Files;
 using Xunit;
 using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 
@@ -67,6 +68,26 @@ namespace Tests.P006
             var saved = XML<Settings>.XMLReaderSt(Temp.DATASTATION2);
             Assert.Equal(new[] { "pack_a.spz", "pack_b.spz" }, saved.EntryFiles.Select(a => a.NAME));
             Assert.All(saved.EntryFiles, a => Assert.Equal(FileAcquisition.Latest, a.Acquisition));
+        }
+    
+
+        [Fact] // W2, from the parts of the drawing on (GmKF.dll can't be had here: README)
+        public void PartsDialogFetchesTheMissingAndMarkedPartsBesideTheContentsDb()
+        {
+            var data = NewDir();
+            var guids = new[] { Guid.NewGuid().ToString().ToUpper(), Guid.NewGuid().ToString().ToUpper() };
+            foreach (var guid in guids)
+            {
+                Directory.CreateDirectory(Path.Combine(data, "kenzai", guid));
+                File.WriteAllText(Path.Combine(data, "kenzai", guid, guid + ".gdp"), "part");
+            }
+            var db = Path.Combine(NewDir(), "DStation.db");
+            using (StartServer(data))
+            using (var dialog = new ProgressDialog(db, new[] { guids[0] }, new[] { guids[1] }))
+            {
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.ShowDialog());
+            }
+            Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(db), g, g + ".gdp"))));
         }
     }
 }

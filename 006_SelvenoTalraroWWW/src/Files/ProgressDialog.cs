@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -10,8 +9,8 @@ using Ionic.Zip;
 namespace Selveno.Talraro.WWW.Files
 {
     /// <summary>
-    /// 図面に無い部品と更新印のある部品（GUID）をWeb（KenzaiVer）から取得し、コンテンツDBのフォルダへ展開して、
-    /// そのフォルダでDBを更新する。全て取得できればOK、取得できないものがあればAbort。
+    /// 図面に無い部品と更新印のある部品（GUID）をWeb（KenzaiVer）から取得し、コンテンツDBのフォルダ（GUIDフォルダの置き場）へ展開する。
+    /// 全て取得できればOK、取得できないものがあればAbort。
     /// </summary>
     public class ProgressDialog : Form
     {
@@ -39,7 +38,7 @@ namespace Selveno.Talraro.WWW.Files
         private async Task<DialogResult> DownloadAsync()
         {
             var folder = Path.GetDirectoryName(dbPath);
-            var dirs = new List<DirectoryInfo>();
+            var fetched = 0;
             bar.Maximum = guids.Length;
             using (var service = new KenzaiVerService.KenzaiVer())
             {
@@ -66,16 +65,12 @@ namespace Selveno.Talraro.WWW.Files
                                 entry.Extract(folder, ExtractExistingFileAction.OverwriteSilently);
                             }
                         }
-                        dirs.Add(new DirectoryInfo(Path.Combine(folder, guid)));
+                        fetched++;
                     }
                     bar.Value++;
                 }
             }
-            if (dirs.Count > 0)
-            {
-                PelveTia.ProgressDialog.ShowDialog(this, dbPath, Environment.UserName, (int)GALTENIX.PartsRelatDBClass.KIND.PARTS, true, dirs.ToArray());
-            }
-            return dirs.Count == guids.Length ? DialogResult.OK : DialogResult.Abort;
+            return fetched == guids.Length ? DialogResult.OK : DialogResult.Abort;
         }
     }
 }
