@@ -71,6 +71,28 @@ namespace Tests.P006
         }
     
 
+        [Fact] // W1: a package changed on the web goes back to Update; one no longer listed is dropped
+        public void ChangedPackagesAreMarkedForDownloadAgain()
+        {
+            var data = NewDir();
+            MakeSpz(Path.Combine(data, "download", "DATASTATION_VER1", "pack_a.spz"), Guid.NewGuid().ToString().ToUpper());
+            Directory.CreateDirectory(Temp.Roaming);
+            XML<Settings>.XMLWriteSt(Temp.DATASTATION2, new Settings
+            {
+                CheckDate = DateTime.Today.AddDays(-1),
+                EntryFiles = new[] { "pack_a.spz", "pack_gone.spz" }.Select(n => new EntryFile
+                    { NAME = n, ID = "old", SIZE = 1, ENTRY_DATETIME = new DateTime(2020, 1, 1), Acquisition = FileAcquisition.Latest }).ToList(),
+            });
+
+            var pf = new ProductFile();
+            using (StartServer(data))
+            {
+                Assert.True(pf.WebDataUpdateAsync(false).Result);
+            }
+            var entry = Assert.Single(XML<Settings>.XMLReaderSt(Temp.DATASTATION2).EntryFiles);
+            Assert.Equal(("pack_a.spz", "DATASTATION_VER1/pack_a.spz", FileAcquisition.Update), (entry.NAME, entry.ID, entry.Acquisition));
+        }
+
         [Fact] // W2, from the parts of the drawing on (GmKF.dll can't be had here: README)
         public void PartsDialogFetchesTheMissingAndMarkedPartsBesideTheContentsDb()
         {
