@@ -1,0 +1,33 @@
+using GALTENIX;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.P001
+{
+    [Collection("P001")]
+    public class SystemDataTests
+    {
+        // G8: URLs and timeouts come from the product's HKLM key, with the built-in defaults where a value is
+        // missing or of the wrong kind; the develop mode follows the serial.
+        [Fact]
+        public void G8_UrlsTimeoutsAndModes()
+        {
+            using (var key = Registry.LocalMachine.CreateSubKey(SystemData.CAD_LM_Key))
+            {
+                key.SetValue("url_company", "http://127.0.0.1:8765/company");
+                key.SetValue("url_filetransfer_primary", "http://127.0.0.1:8765/ft");
+                key.SetValue("set_hasp_check_ws_timeout", 1500, RegistryValueKind.DWord);
+                key.SetValue("set_switch_ws_timeout", "abc");
+                key.DeleteValue("set_download_id", false);
+            }
+
+            Assert.Equal("http://127.0.0.1:8765/company", SystemData.CAD_InfomationUrl);
+            Assert.Equal("http://127.0.0.1:8765/ft/DataMag.asmx", SystemData.FileTransfer_WebserviceUrl);
+            Assert.Equal(1500, SystemData.HaspCheckWebServiceTimeout);
+            Assert.Equal(5000, SystemData.GetUrlWebServiceTimeout);
+            Assert.Equal("", SystemData.DownloadId);
+            Assert.Equal(SystemData.Develop.VRMini, SystemData.DevelopMode("VM0001"));
+            Assert.Equal(SystemData.Develop.Non, SystemData.DevelopMode(""));
+        }
+    }
+}
