@@ -47,6 +47,11 @@ namespace Selveno.Talraro.Common.ExPath
                 {
                     return ErrorCode.Failed;
                 }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    // Mono reports an unknown host this way rather than as a PingException.
+                    return ErrorCode.Failed;
+                }
             }
         }
 
