@@ -4,6 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Ionic.Zip;
 using Selveno.Talraro.Common;
 using Selveno.Talraro.Common.GALTENIX;
@@ -16,6 +18,13 @@ using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 
 namespace Tests.P006
 {
+    /// <summary>Run alone: the jobs share the process's log, registry and folder layout with the other parts' tests.</summary>
+    [CollectionDefinition("P006", DisableParallelization = true)]
+    public class P006Collection
+    {
+    }
+
+    [Collection("P006")]
     public class WWWTests
     {
         private static string NewDir()
@@ -35,6 +44,36 @@ namespace Tests.P006
             var server = new StubServer.Server(port, data);
             ExRegistry.LocalMachineSetValue(RegSet.LM_Key, "url_contents_primary", $"http://galtenix@127.0.0.1:{port}/");
             return server;
+        }
+
+        /// <summary>
+        /// Windows of a job on a thread of their own. Mono posts the awaits of every thread's WindowsForms context
+        /// to the thread that first made one (another test's, not pumping any more): here they go to this thread.
+        /// </summary>
+        private static T OnUiThread<T>(Func<T> show)
+        {
+            T result = default;
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                using var pump = new Control();
+                pump.CreateControl();
+                SynchronizationContext.SetSynchronizationContext(new PumpContext(pump));
+                try { result = show(); }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return result;
+        }
+
+        private sealed class PumpContext : SynchronizationContext
+        {
+            private readonly Control pump;
+            public PumpContext(Control pump) => this.pump = pump;
+            public override void Post(SendOrPostCallback d, object state) => pump.BeginInvoke(d, state);
+            public override void Send(SendOrPostCallback d, object state) => pump.Invoke(d, state);
         }
 
         private static void MakeSpz(string path, string guid)
@@ -62,14 +101,13 @@ namespace Tests.P006
             {
                 SystemStruct.Root = NewDir();
                 var contents = Assembly.Load("GALTENIX").GetType("GALTENIX.Start.Program").GetMethod("Contents", BindingFlags.Static | BindingFlags.NonPublic);
-                Assert.Equal(0, contents.Invoke(null, new object[] { new string[0] }));
+                Assert.Equal(0, OnUiThread(() => contents.Invoke(null, new object[] { new string[0] })));
                 Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.GUID), g, g + ".gdp"))));
             }
             var saved = XML<Settings>.XMLReaderSt(Temp.DATASTATION2);
             Assert.Equal(new[] { "pack_a.spz", "pack_b.spz" }, saved.EntryFiles.Select(a => a.NAME));
             Assert.All(saved.EntryFiles, a => Assert.Equal(FileAcquisition.Latest, a.Acquisition));
         }
-    
 
         [Fact] // W1: a package changed on the web goes back to Update; one no longer listed is dropped
         public void ChangedPackagesAreMarkedForDownloadAgain()
@@ -105,9 +143,8 @@ namespace Tests.P006
             }
             var db = Path.Combine(NewDir(), "DStation.db");
             using (StartServer(data))
-            using (var dialog = new ProgressDialog(db, new[] { guids[0] }, new[] { guids[1] }))
             {
-                Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal(DialogResult.OK, OnUiThread(() => new ProgressDialog(db, new[] { guids[0] }, new[] { guids[1] }).ShowDialog()));
             }
             Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(db), g, g + ".gdp"))));
         }
