@@ -129,18 +129,19 @@ namespace PelveTia
 							Action o = delegate ()
 							{
 								value++;
+								recCount = value;
 								BackgroundWorker1.ReportProgress(value);
 							};
 							string Title = plan.NameWithoutExtension();
 							// A file directly in the components root has a directory path exactly
 							// as long as the root, so it gets no virtual path and is skipped. Only
 							// files in subfolders are migrated.
-							if (plan.Directory.FullName.Length != SystemStruct.GetFullPath(SystemStruct.EN.component).Length)
+							if (plan.Directory.FullName.Length != DirComponent.FullName.Length)
 							{
 								// The +1 drops the separator after the root. For example, root
 								// "C:\C" and folder "C:\C\a\b" give "a\b", and with title "x" the
 								// virtual path is "a\b\x".
-								string vpath = Path.Combine(plan.Directory.FullName.Substring(SystemStruct.GetFullPath(SystemStruct.EN.component).Length + 1), Title);
+								string vpath = Path.Combine(plan.Directory.FullName.Substring(DirComponent.FullName.Length + 1), Title);
 								// A virtual path that is already recorded under the favourites
 								// kind is skipped without counting, so running the migration again
 								// adds no duplicates.
