@@ -11,12 +11,20 @@ namespace GALTENIX.Start
 {
     static partial class Program
     {
+        /// <summary>Loads the node and program settings, as the main window does at its start.</summary>
+        static void LoadSettings002()
+        {
+            Config.NodeSet.LoadFromXmlFileOrDefault();
+            SelvenoSettings.LoadFromXmlFile("");
+        }
+
         /// <summary>
         /// rebuild &lt;db&gt; [kind] [update list]: rebuilds wk_cart/wk_item_dl of the DB from the GUID
         /// folders (system.xml) beside it, or from the zips beside it when it has none, in the progress dialog.
         /// </summary>
         static int Rebuild(string[] args)
         {
+            LoadSettings002();
             int kind = args.Length > 1 ? int.Parse(args[1]) : 1;
             var updateDat = args.Length > 2 ? new FileInfo(args[2]) : null;
             using var owner = new Form();
@@ -28,6 +36,7 @@ namespace GALTENIX.Start
         /// <summary>favomigrate &lt;components&gt; &lt;favorites&gt; &lt;user&gt;: moves the .ini plans of components into GUID folders of favorites.</summary>
         static int FavoMigrate(string[] args)
         {
+            LoadSettings002();
             Console.WriteLine(FavoMigrationDialog.ShowDialog(Path.GetFullPath(args[0]), Path.GetFullPath(args[1]), args[2]));
             return 0;
         }
@@ -35,6 +44,7 @@ namespace GALTENIX.Start
         /// <summary>sort &lt;db&gt; &lt;shareid&gt; &lt;cartid&gt;: orders and shows/hides the children of a folder; OK saves.</summary>
         static int Sort(string[] args)
         {
+            LoadSettings002();
             int saved = SortList.ShowDialog(Path.GetFullPath(args[0]), int.Parse(args[1]), int.Parse(args[2]));
             Console.WriteLine(saved);
             return saved == 1 ? 0 : 1;
@@ -46,6 +56,7 @@ namespace GALTENIX.Start
         /// </summary>
         static int ZipExport(string[] args)
         {
+            LoadSettings002();
             var dbBase = new DBBase { DBPath = Path.GetFullPath(args[0]) };
             string dir = Path.GetDirectoryName(dbBase.DBPath);
             DataSet.wk_cartRow row = dbBase.wk_cartTableAdapter.GetCartID(0, long.Parse(args[1])).First();

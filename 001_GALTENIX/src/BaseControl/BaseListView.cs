@@ -71,7 +71,21 @@ namespace GALTENIX.BaseControl
     /// </summary>
     public class BaseListViewItem : ListViewItem
     {
-        public GALTENIX.DbClass.Connector.cCnWkCart.cCartPlan ListValue { get; set; } = new DbClass.Connector.cCnWkCart.cCartPlan();
+        private GALTENIX.DbClass.Connector.cCnWkCart.cCartPlan _ListValue = new DbClass.Connector.cCnWkCart.cCartPlan();
+
+        /// <summary>
+        /// The cart plan of the item; setting it shows its DisplayName (or, without one, the last
+        /// name of its VirtualPath), as BaseTreeNode.NodeValue does.
+        /// </summary>
+        public GALTENIX.DbClass.Connector.cCnWkCart.cCartPlan ListValue
+        {
+            get { return _ListValue; }
+            set
+            {
+                _ListValue = value;
+                this.Text = string.IsNullOrEmpty(value.DisplayName) ? System.IO.Path.GetFileName(value.VirtualPath) : value.DisplayName;
+            }
+        }
 
         public Enums.ItemType ListKind { get; set; } = Enums.ItemType.None;
 
