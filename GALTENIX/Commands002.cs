@@ -19,16 +19,25 @@ namespace GALTENIX.Start
         }
 
         /// <summary>
-        /// rebuild &lt;db&gt; [kind] [update list]: rebuilds wk_cart/wk_item_dl of the DB from the GUID
-        /// folders (system.xml) beside it, or from the zips beside it when it has none, in the progress dialog.
+        /// rebuild &lt;db&gt; [kind] [update list | zip]: rebuilds wk_cart/wk_item_dl of the DB in the progress
+        /// dialog from the GUID folders (system.xml) beside it (those of the update list only, when given),
+        /// or with "zip" from the .zip archives beside it.
         /// </summary>
         static int Rebuild(string[] args)
         {
             LoadSettings002();
+            string db = Path.GetFullPath(args[0]);
             int kind = args.Length > 1 ? int.Parse(args[1]) : 1;
-            var updateDat = args.Length > 2 ? new FileInfo(args[2]) : null;
-            using var owner = new Form();
-            int count = ProgressDialog.ShowDialog(owner, Path.GetFullPath(args[0]), Environment.UserName, kind, false, updateDat, null);
+            int count;
+            if (args.Length > 2 && args[2] == "zip")
+            {
+                count = ProgressDialog.ShowDialog(db, Environment.UserName, kind);
+            }
+            else
+            {
+                using var owner = new Form();
+                count = ProgressDialog.ShowDialog(owner, db, Environment.UserName, kind, false, args.Length > 2 ? new FileInfo(args[2]) : null, null);
+            }
             Console.WriteLine(count);
             return 0;
         }
