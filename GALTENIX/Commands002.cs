@@ -77,7 +77,7 @@ namespace GALTENIX.Start
             using var form = new ZipExportList(new ImageList(), new ImageList(), node, dbBase);
             form.target = new DirectoryInfo(Path.Combine(dir, row.GUID));
             int no = 0;
-            foreach (DataSet.wk_item_dlRow item in dbBase.wk_item_dlTableAdapter.GetGUID(row.GUID).OrderBy(r => r.FilePath))
+            foreach (DataSet.wk_item_dlRow item in dbBase.wk_item_dlTableAdapter.GetGUID(row.GUID).OrderBy(r => r.Sort))
             {
                 var li = new BaseListViewItem { Text = item.DisplayName, Checked = true, Tag = new FileInfo(Path.Combine(dir, item.FilePath)) };
                 using (var cn = new cCnWkCart(item))

@@ -223,7 +223,7 @@ namespace PelveTia.Tool
 
                 foreach (var item in target.GetFiles())
                 {
-                    var delfile = item.FullName.Replace(target.Parent.FullName + "\\", "");
+                    var delfile = item.FullName.Replace(target.Parent.FullName + Path.DirectorySeparatorChar, "");
 
                     zip.Entries.Where(fr => fr.FileName.Equals(delfile, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 }
@@ -233,7 +233,7 @@ namespace PelveTia.Tool
                     var p = listView.CheckedItems[i].Tag as FileInfo;
 
                     //指定フォルダ以下に作られたフォルダ構成を取得
-                    var res = p.Directory.FullName.Replace(target.Parent.FullName + "\\", "");
+                    var res = p.Directory.FullName.Replace(target.Parent.FullName + Path.DirectorySeparatorChar, "");
 
                     //単一システムの追加
                     zip.AddDirectory(p.Directory.FullName, res);
