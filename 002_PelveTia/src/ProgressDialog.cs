@@ -436,11 +436,11 @@ namespace PelveTia
 								).FirstOrDefault();
 							if (currentrow != null)
 							{
-								arrvirtualpath = currentrow.VirtualPath.Split('\\');
+								arrvirtualpath = currentrow.VirtualPath.Split('\\', '/');
 							}
 							else
 							{
-								arrvirtualpath = bkn.SystemXML.VirtualPath.Split('\\');
+								arrvirtualpath = bkn.SystemXML.VirtualPath.Split('\\', '/');
 							}
 							var parent = topParent[bkn.SystemXML.Kind];
 							// Walks the path one level at a time. Intermediate levels become
@@ -912,11 +912,11 @@ namespace PelveTia
 								).FirstOrDefault();
 							if (currentrow != null)
 							{
-								arrvirtualpath = currentrow.VirtualPath.Split('\\');
+								arrvirtualpath = currentrow.VirtualPath.Split('\\', '/');
 							}
 							else
 							{
-								arrvirtualpath = bkn.SystemXML.VirtualPath.Split('\\');
+								arrvirtualpath = bkn.SystemXML.VirtualPath.Split('\\', '/');
 							}
 							var parent = topParent[bkn.SystemXML.Kind];
 							for (int i = 0; i < arrvirtualpath.Length; i++)

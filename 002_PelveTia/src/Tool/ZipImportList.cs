@@ -991,7 +991,7 @@ namespace PelveTia.Tool
 				DataPropertyName = name,
 				Name = name,
 				HeaderText = name,
-				Width = width,
+				Width = Math.Max(width, 5), // .NET raises a width under MinimumWidth (5) to it; Mono throws
 				Visible = visible,
 				ReadOnly = readon
 			};
@@ -1564,7 +1564,7 @@ namespace PelveTia.Tool
 		private void AddPlanDirectory(DataSet.wk_cartDataTable localdata, cSystem bkn)
 		{
 			string vpath = "";
-			string[] aryVPath = bkn.VirtualPath.Split('\\');
+			string[] aryVPath = bkn.VirtualPath.Split('\\', '/');
 			int intParent = -1;
 			DateTime updateTime = DateTime.Now;
 			intParent = PelveTia.Data.WkCart.GetTopCartID(localdata, bkn.Kind);
@@ -1667,7 +1667,7 @@ namespace PelveTia.Tool
 		public void AddPartsData(DataSet.wk_cartDataTable localdata, DataSet.wk_item_dlDataTable localitem, cSystem bkn)
 		{
 			string vpath = "";
-			string[] aryVPath = bkn.VirtualPath.Split('\\');
+			string[] aryVPath = bkn.VirtualPath.Split('\\', '/');
 			// sortParent[d] holds the CartID of the folder at depth d, with 0 being the top cart.
 			// Levels not reached yet hold 0.
 			int[] sortParent = new int[aryVPath.Length + 1];
