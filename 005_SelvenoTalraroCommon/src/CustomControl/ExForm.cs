@@ -10,21 +10,21 @@ namespace Selveno.Talraro.Common.CustomControl
         /// <summary>デバッグ情報の出力先</summary>
         public TextBox DebugInfo { get; set; }
 
-        /// <summary>Enter moves the focus to the next control (not on a button).</summary>
+        /// <summary>Enter キーで次のコントロールへフォーカスを移す (ボタン上の Enter はそのまま)</summary>
         public bool EnterKeyNextFoucus { get; set; }
 
-        /// <summary>Esc closes the form (as Cancel).</summary>
+        /// <summary>Esc キーでフォームを閉じる</summary>
         public bool EscKeyFormClose { get; set; }
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (EnterKeyNextFoucus && keyData == Keys.Enter && !(ActiveControl is ButtonBase))
+            if (EnterKeyNextFoucus && keyData == Keys.Enter && !(ActiveControl is IButtonControl))
             {
-                return SelectNextControl(ActiveControl, true, true, true, true);
+                SelectNextControl(ActiveControl, true, true, true, true);
+                return true;
             }
             if (EscKeyFormClose && keyData == Keys.Escape)
             {
-                DialogResult = DialogResult.Cancel;
                 Close();
                 return true;
             }
