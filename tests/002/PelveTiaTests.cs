@@ -1,0 +1,197 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GALTENIX;
+using GALTENIX.BaseControl;
+using GALTENIX.Config;
+using GALTENIX.DbClass.Connector;
+using PelveTia;
+using PelveTia.Tool;
+using Selveno.Talraro.Common.GALTENIX;
+using Xunit;
+using static Tests.P002.Data002;
+
+namespace Tests.P002
+{
+    [Collection("P002")]
+    public class PelveTiaTests
+    {
+        const string G1 = "AAAAAAAA-0000-0000-0000-000000000001", G2 = "AAAAAAAA-0000-0000-0000-000000000002";
+
+        public PelveTiaTests()
+        {
+            SystemStruct.Root = Dir("root");
+            NodeSet.LoadFromXmlFileOrDefault();
+        }
+
+        static DBBase FavoDb(string folder) => Db(Path.Combine(folder, "favo.db"), (1, -1, 5, 5, "お気に入り", null, 0, 0));
+
+        // P6: rows saved through the typed DataSet come back through the adapters' queries; a new row takes the
+        // CREATE TABLE defaults (Sort unsorted, shown, ttlcd 6; an item's ShareID 1); a sort change is saved.
+        [Fact]
+        public void P6_CartDbLayer()
+        {
+            var db = Db(Path.Combine(Dir("p6"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0));
+            var table = db.wk_cartTableAdapter.GetData();
+            var row = (DataSet.wk_cartRow)table.NewRow();
+            row.CartID = 2; row.Parent = 1; row.Kind = 5; row.DisplayName = "A";
+            table.Addwk_cartRow(row);
+            Assert.Equal(1, PelveTia.Data.WkCart.Update(db, table));
+            Item(db, 1, 2, 5, "A", G1, G1 + "\\_sys_galtenix\\a.cdb");
+
+            var child = db.wk_cartTableAdapter.GetChildListAll(0, 1).Single();
+            Assert.Equal((SqlConst.MaxSort, 0L, 6L, "0"), (child.Sort, child.VisibleFlg, child.ttlcd, child.Version));
+            Assert.Null(child.GUID);
+            Assert.Equal(1L, db.wk_item_dlTableAdapter.GetGUID(G1).Single().ShareID);
+            Assert.Equal(2L, db.wk_cartTableAdapter.ScMaxCartID(0));
+
+            Assert.Equal(1, db.wk_cartTableAdapter.UpSortNoVisibleFlg(3, 1, 0, 2));
+            Assert.Equal((3L, 1L, 1L), db.wk_cartTableAdapter.GetCartID(0, 2).Select(r => (r.Sort, r.VisibleFlg, r.UpdateFlg)).Single());
+        }
+
+        // P1: the rebuild adds the items of the GUID folders beside the DB, with their folders; a folder whose
+        // name is not a GUID, and a favourite whose system.xml names another GUID, are left out.
+        [Fact]
+        public void P1_RebuildFromItemFolders()
+        {
+            string dir = Dir("p1");
+            var db = FavoDb(dir);
+            SystemXml(dir, G1, 5, "Rooms\\Kitchen", 2);
+            SystemXml(dir, G2, 5, "Rooms\\Bath", 1);
+            SystemXml(dir, "notaguid", 5, "X", 3);
+            string odd = SystemXml(dir, "AAAAAAAA-0000-0000-0000-000000000003", 5, "Y", 4);
+            File.WriteAllText(Path.Combine(odd, "system.xml"), File.ReadAllText(Path.Combine(odd, "system.xml")).Replace("-000000000003", "-000000000009"));
+            File.Delete(Path.Combine(odd, "usersystem.xml"));
+
+            Assert.Equal(2, ProgressDialog.ShowDialog(null, db.DBPath, "tester", 5, false, (FileInfo)null, null));
+
+            var cart = db.wk_cartTableAdapter.GetData();
+            var rooms = cart.Single(r => r.DisplayName == "Rooms" && r.ItemType == 0);
+            Assert.Equal(new[] { "Bath", "Kitchen" }, cart.Where(r => r.Parent == rooms.CartID).OrderBy(r => r.Sort).Select(r => r.DisplayName));
+            var items = db.wk_item_dlTableAdapter.GetData();
+            Assert.Equal(new[] { G1, G2 }, items.Select(r => r.GUID).OrderBy(g => g));
+            Assert.Equal(G1 + "\\_sys_galtenix\\plan.cdb", items.Single(r => r.GUID == G1).FilePath);
+        }
+
+        // P2: each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
+        // the favourites with the plan, a JPEG thumbnail and a system.xml; a plan without its data file is skipped.
+        [Fact]
+        public void P2_FavouritesMigration()
+        {
+            string components = Dir("p2c"), favorites = Dir("p2f");
+            var db = FavoDb(favorites);
+            Item(db, 1, 1, 5, "old", G1, G1 + "\\_sys_galtenix\\o.cdb");
+            foreach (var (folder, name, data) in new[] { ("kitchen", "k1", true), ("bath", "b1", true), ("bath", "b2", false) })
+            {
+                string d = Directory.CreateDirectory(Path.Combine(components, folder)).FullName;
+                File.WriteAllText(Path.Combine(d, name + ".ini"), "[header]\r\nTYPE=.cdb\r\n");
+                if (data) File.WriteAllText(Path.Combine(d, name + ".cdb"), "plan");
+                using (var bmp = new Bitmap(8, 6)) bmp.Save(Path.Combine(d, name + "@.bmp"), ImageFormat.Bmp);
+            }
+
+            FavoMigrationDialog.ShowDialog(components, favorites, "tester");
+
+            var made = Directory.GetDirectories(favorites).Select(d => cSystemXml(d)).OrderBy(s => s.DisplayName).ToArray();
+            Assert.Equal(new[] { "b1", "k1" }, made.Select(s => s.DisplayName));
+            Assert.Equal(Path.Combine("kitchen", "k1"), made[1].VirtualPath);
+            Assert.Equal(5, made[1].Kind);
+            Assert.True(File.Exists(Path.Combine(favorites, made[1].GUID, "_sys_galtenix", "thumbnail.jpg")));
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> Buttons(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => (x is Button b ? new[] { b } : new Button[0]).Concat(Buttons(x)));
+
+        static GALTENIX.SystemXml.cSystem cSystemXml(string guidFolder) =>
+            GALTENIX.SystemXml.cSystemXml.ReadXML(Path.Combine(guidFolder, "_sys_galtenix", "system.xml"), false, false);
+
+        // P3: moving the last child to the top and hiding another, then OK, saves the new order and visibility.
+        [Fact]
+        public void P3_SortFolderSavesOrderAndVisibility()
+        {
+            var db = Db(Path.Combine(Dir("p3"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
+                (2, 1, 5, 0, "A", null, 1, 0), (3, 1, 5, 110, "B", G1, 2, 0), (4, 1, 5, 110, "C", G2, 3, 0));
+            using (Drive((f => f is SortList, f =>
+            {
+                var list = (ListView)f.Controls.Find("listView", true)[0];
+                list.Items[2].Selected = true;
+                Click(f, "btnUpMost");
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "B").Checked = false;
+                Click(f, "btnOk");
+            })))
+            {
+                Assert.Equal(1, SortList.ShowDialog(db.DBPath, 0, 1));
+            }
+            var rows = db.wk_cartTableAdapter.GetChildListAll(0, 1).OrderBy(r => r.Sort).ToArray();
+            Assert.Equal(new[] { "C", "A", "B" }, rows.Select(r => r.DisplayName));
+            Assert.Equal(new[] { 0L, 0L, 1L }, rows.Select(r => r.VisibleFlg));
+        }
+
+        // P4: OK writes the checked systems of the item, with the item's GUID folder at the top and the second
+        // system renamed _sys_galtenix_01, into the folder chosen.
+        [Fact]
+        public void P4_ExportItemToArchive()
+        {
+            string dir = Dir("p4"), output = Dir("p4out");
+            var db = Db(Path.Combine(dir, "favo.db"), (1, -1, 5, 5, "お気に入り", null, 0, 0), (2, 1, 5, 110, "Villa", G1, 1, 0));
+            SystemXml(dir, G1, 5, "Villa", 1);
+            SystemXml(dir, G1, 5, "Villa", 2, "_sys_galtenix_05", "b.apd");
+            Item(db, 1, 2, 5, "Villa", G1, G1 + "\\_sys_galtenix\\plan.cdb");
+            Item(db, 2, 2, 5, "Villa 2", G1, G1 + "\\_sys_galtenix_05\\b.apd");
+            SelvenoSettings.Instance.ZipOutPath = output;
+
+            var node = new BaseTreeView.BaseTreeNode();
+            using (var cn = new cCnWkCart(db.wk_cartTableAdapter.GetCartID(0, 2)[0])) node.NodeValue = cn.CartPlan;
+            using var form = new ZipExportList(new ImageList(), new ImageList(), node, db) { target = new DirectoryInfo(Path.Combine(dir, G1)) };
+            foreach (var item in db.wk_item_dlTableAdapter.GetGUID(G1).OrderBy(r => r.TID))
+            {
+                var li = new BaseListViewItem { Checked = true, Tag = new FileInfo(Path.Combine(dir, item.FilePath)) };
+                li.SubItems.AddRange(new[] { "", "", item.TID.ToString() });
+                form.listView.Items.Add(li);
+            }
+            using (Drive((f => f is ZipExportList, f => Click(f, "btnOk")),
+                         (f => !(f is ZipExportList), f => Buttons(f).First(b => b.Text == "OK").PerformClick())))
+            {
+                form.ShowDialog();
+            }
+            string zip = Directory.GetFiles(output).Single();
+            Assert.Equal("Villa_" + G1 + ".zip", Path.GetFileName(zip));
+            using var archive = Ionic.Zip.ZipFile.Read(zip);
+            Assert.Contains(G1 + "/_sys_galtenix_01/b.apd", archive.EntryFileNames);
+            Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", archive.EntryFileNames);
+        }
+
+        // P5: OK imports the archive's favourite into the favourites DB of the list: its folder beside the DB,
+        // a folder row for its parent path, its cart and item rows.
+        [Fact]
+        public void P5_ImportArchive()
+        {
+            string dir = Dir("p5"), plan = Dir("p5plan");
+            var favo = FavoDb(dir);
+            Item(favo, 1, 1, 5, "old", G2, G2 + "\\_sys_galtenix\\o.cdb");
+            var planDb = Db(Path.Combine(plan, "plan.db"), (1, -1, 1, 1, "物件", null, 0, 0));
+            Item(planDb, 7, 1, 1, "p", G2, G2 + "\\_sys_galtenix\\p.cdb");
+            string src = Dir("p5src");
+            SystemXml(src, G1, 5, "Lights\\Lamp", 1);
+            string zip = Path.Combine(src, "Lamp.zip");
+            using (var z = new Ionic.Zip.ZipFile()) { z.AddDirectory(Path.Combine(src, G1), G1); z.Save(zip); }
+            Directory.CreateDirectory(Path.Combine(GALTENIXPath.SettingApplicationData.FullName, "explorer"));
+
+            var dbs = new DBBase[GaltenixResources2.KindToIndex(GaltenixResources2.IndexKindMax)];
+            dbs[1] = planDb;
+            dbs[GaltenixResources2.KindToIndex(5)] = favo;
+            using (Drive((f => f is ZipImportList, f => Click(f, "button1")), (f => !(f is ZipImportList), f => f.Close()), (f => f is ZipImportList, f => f.Close())))
+            {
+                ZipImportList.ShowDialog(null, new[] { zip }, new BaseTreeView.BaseTreeNode(), dbs, null, false);
+            }
+            var cart = favo.wk_cartTableAdapter.GetData();
+            var lights = cart.Single(r => r.DisplayName == "Lights" && r.ItemType == 0);
+            var lamp = cart.Single(r => r.GUID == G1);
+            Assert.Equal(("Lamp", lights.CartID), (lamp.DisplayName, lamp.Parent));
+            Assert.Equal(lamp.CartID, favo.wk_item_dlTableAdapter.GetGUID(G1).Single().Parent);
+            Assert.True(File.Exists(Path.Combine(dir, G1, "_sys_galtenix", "plan.cdb")));
+        }
+    }
+}
