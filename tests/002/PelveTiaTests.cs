@@ -193,5 +193,38 @@ namespace Tests.P002
             Assert.Equal(lamp.CartID, favo.wk_item_dlTableAdapter.GetGUID(G1).Single().Parent);
             Assert.True(File.Exists(Path.Combine(dir, G1, "_sys_galtenix", "plan.cdb")));
         }
+        // A name already taken under the same folder gets the first free "(n)"; a long name is cut so that the
+        // name with its suffix stays within 60 characters, cut further when it is taken at 60 (the rebuild and the
+        // import name items this way).
+        [Fact]
+        public void FreeNameGetsNumberAndStaysWithin60()
+        {
+            var table = new DataSet.wk_cartDataTable();
+            foreach (var name in new[] { "Plan", "Plan(2)", new string('x', 60) })
+            {
+                var row = (DataSet.wk_cartRow)table.NewRow();
+                row.CartID = table.Rows.Count + 1; row.ItemType = 110; row.Kind = 5; row.VirtualPath = Path.Combine("Dir", name);
+                table.Addwk_cartRow(row);
+            }
+            Assert.Equal("Plan(3)", PelveTia.Data.WkCart.CheckName(table, 5, Path.Combine("Dir", "Plan")));
+            Assert.Equal("Plan", PelveTia.Data.WkCart.CheckName(table, 5, Path.Combine("Other", "Plan")));
+            Assert.Equal(new string('x', 57), PelveTia.Data.WkCart.CheckName(table, 5, Path.Combine("Dir", new string('x', 61))));
+        }
+
+        // A save that fails part way (a row whose key is taken) is rolled back as a whole and reported.
+        [Fact]
+        public void FailedSaveIsRolledBack()
+        {
+            var db = Db(Path.Combine(Dir("rb"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0));
+            var table = new DataSet.wk_cartDataTable();
+            foreach (var id in new long[] { 2, 1 })
+            {
+                var row = (DataSet.wk_cartRow)table.NewRow();
+                row.CartID = id; row.Parent = 1;
+                table.Addwk_cartRow(row);
+            }
+            Assert.Throws<System.Data.SQLite.SQLiteException>(() => db.wk_cartTableAdapter.Update(table.Select()));
+            Assert.Equal(new[] { 1L }, db.wk_cartTableAdapter.GetData().Select(r => r.CartID));
+        }
     }
 }
