@@ -7,6 +7,13 @@ using PelveTia;
 
 namespace Tests.P002
 {
+    /// <summary>The 002 tests open dialogs (Mono runs one UI loop well at a time): they run alone, after the others.</summary>
+    [Xunit.CollectionDefinition("P002", DisableParallelization = true)]
+    public class P002Collection { }
+
+    /// <summary>A context that runs what is posted on the thread pool (a subclass, so WinForms leaves it in place).</summary>
+    class PoolContext : System.Threading.SynchronizationContext { }
+
     /// <summary>Input the 002 tests make: a cart DB (through DBBase), item folders with system.xml, and a driver for dialogs.</summary>
     static class Data002
     {
@@ -74,7 +81,7 @@ namespace Tests.P002
                 if (form == null) return;
                 // Posted, so that a dialog the step opens runs its loop outside this tick.
                 var act = steps[i++].act;
-                form.BeginInvoke((Action)(() => act(form)));
+                form.BeginInvoke((Action)(() => { System.Threading.SynchronizationContext.SetSynchronizationContext(new PoolContext()); act(form); }));
             };
             timer.Start();
             return timer;

@@ -23,8 +23,13 @@ namespace Tests.P002
 
         public PelveTiaTests()
         {
-            SystemStruct.Root = Dir("root");
-            NodeSet.LoadFromXmlFileOrDefault();
+            // Any install root does (the dialogs only need one); other collections set their own meanwhile.
+            SystemStruct.Root ??= Dir("root");
+            // The dialogs' background workers report their end through the current context. Mono's WinForms one
+            // posts to the thread that first made a control (maybe another test's), so they report through the pool.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new PoolContext());
+            NodeSet.Instance = new NodeSet();
+            NodeSet.Instance.Default();
         }
 
         static DBBase FavoDb(string folder) => Db(Path.Combine(folder, "favo.db"), (1, -1, 5, 5, "お気に入り", null, 0, 0));
@@ -92,7 +97,13 @@ namespace Tests.P002
                 using (var bmp = new Bitmap(8, 6)) bmp.Save(Path.Combine(d, name + "@.bmp"), ImageFormat.Bmp);
             }
 
-            FavoMigrationDialog.ShowDialog(components, favorites, "tester");
+            // The dialog closes itself when its worker reports the end; under Mono that report can go to the thread of
+            // another test's dialog, so it is also closed once both items are written.
+            Func<bool> done = () => Directory.GetFiles(favorites, "system.xml", SearchOption.AllDirectories).Length == 2;
+            using (Drive((f => f is FavoMigrationDialog && done(), f => f.Close())))
+            {
+                FavoMigrationDialog.ShowDialog(components, favorites, "tester");
+            }
 
             var made = Directory.GetDirectories(favorites).Select(d => cSystemXml(d)).OrderBy(s => s.DisplayName).ToArray();
             Assert.Equal(new[] { "b1", "k1" }, made.Select(s => s.DisplayName));
