@@ -11,7 +11,6 @@ using Selveno.Talraro;
 using Selveno.Talraro.Common;
 using Selveno.Talraro.Common.GALTENIX;
 using Selveno.Talraro.Common.Auth;
-using Selveno.Talraro.Common.Unit;
 
 namespace brimeLin
 {

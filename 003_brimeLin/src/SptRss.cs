@@ -9,12 +9,11 @@ using System.Xml;
 using System.Text;
 using System.Windows.Forms;
 using GALTENIX;
-using GALTENIX.GALTENIXPath;
+using static GALTENIX.GALTENIXPath;
 using GALTENIX.BaseControl;
 using System.Resources;
 using System.Drawing;
 using Selveno.Talraro.Common.GALTENIX;
-using Selveno.Talraro.Common.Log;
 using System.Threading.Tasks;
 using Selveno.Talraro.Common;
 using System.Net.Http;
@@ -623,7 +622,7 @@ namespace brimeLin
             // an item from two days ago is marked.
             if (System.DateTime.Parse(strCol[0]) >= System.DateTime.Now.AddDays(-1 * m_rc.NewDays))
             {
-                gvRss.Rows[nIndex].Cells[4].Value = ImageManager.ImageFileList[ImageManager.ImageResorces.探し物].Image;
+                gvRss.Rows[nIndex].Cells[4].Value = ImageManager.ImageFileList[ImageManager.ImageResorces.RssNew].Image;
                 
             }
             else

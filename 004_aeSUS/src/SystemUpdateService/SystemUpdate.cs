@@ -1,3 +1,5 @@
+using Selveno.Talraro.Common.Web.SystemUpdate;
+
 namespace aeSUS.SystemUpdateService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
