@@ -45,7 +45,7 @@ namespace GALTENIX.Start
             grid.Columns.Add(new DataGridViewLinkColumn { Name = "Title", HeaderText = "タイトル", FillWeight = 250 });
             grid.Columns.Add("Description", "内容");
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Link", Visible = false });
-            grid.Columns.Add(new DataGridViewImageColumn { Name = "New", HeaderText = "", FillWeight = 20 });
+            grid.Columns.Add(new DataGridViewImageColumn { Name = "New", HeaderText = "", FillWeight = 20, DefaultCellStyle = { NullValue = null } });
             grid.Columns.Add("Contents", "分類");
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Visit", Visible = false });
             grid.CellContentClick += (s, e) =>
@@ -107,8 +107,8 @@ namespace GALTENIX.Start
         static void PrintRows(DataGridView grid)
         {
             foreach (DataGridViewRow row in grid.Rows)
-                Console.WriteLine(string.Join(" | ", row.Cells[0].Value, row.Cells[1].Value, row.Cells.Count > 3 ? row.Cells[3].Value : "",
-                    row.Cells.Count > 5 ? row.Cells[5].Value : "", row.Cells.Count > 4 && row.Cells[4].Value != null ? "new" : ""));
+                Console.WriteLine(string.Join(" | ", row.Cells[0].Value, row.Cells[1].Value, row.Cells[3].Value, row.Cells[5].Value,
+                    row.Cells[4].Value != null ? "new" : "", row.Cells[6].Value));
         }
 
         /// <summary>
