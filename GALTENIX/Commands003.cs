@@ -13,7 +13,7 @@ namespace GALTENIX.Start
         /// <summary>
         /// rss support|callcenter [serial]: the news panel. SptRss reads the feeds on a worker (CreateRss) and
         /// fills the grid on the UI thread (setObject); when the site can't be reached the cache is shown
-        /// (LoadCache). A click on a title marks it read; closing the window saves the grid (GridToFile).
+        /// (LoadCache, which runs first anyway). A click on a title marks it read; closing the window saves the grid (GridToFile).
         /// The site account is the dongle's serial (PrmSptRss.SetHasp); with no dongle it may be given here.
         /// </summary>
         static int Rss(string[] args)
@@ -45,7 +45,9 @@ namespace GALTENIX.Start
             grid.Columns.Add(new DataGridViewLinkColumn { Name = "Title", HeaderText = "タイトル", FillWeight = 250 });
             grid.Columns.Add("Description", "内容");
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Link", Visible = false });
-            grid.Columns.Add(new DataGridViewImageColumn { Name = "New", HeaderText = "", FillWeight = 20, DefaultCellStyle = { NullValue = null } });
+            grid.Columns.Add(new DataGridViewImageColumn { Name = "New", HeaderText = "", FillWeight = 20 });
+            var none = new System.Drawing.Bitmap(1, 1);
+            grid.CellFormatting += (s, e) => { if (e.ColumnIndex == 4 && e.Value == null) e.Value = none; };
             grid.Columns.Add("Contents", "分類");
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Visit", Visible = false });
             grid.CellContentClick += (s, e) =>
@@ -57,15 +59,18 @@ namespace GALTENIX.Start
             };
             rss.gvRss = grid;
 
-            var close = new Button { Text = "閉じる", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            var close = new Button { Text = "閉じる", Dock = DockStyle.Bottom };
             var form = new Form { Text = kind == RssKind.SUPPORT ? "サポート情報" : "お知らせ", Width = 900, Height = 400, CancelButton = close };
+            close.Click += (s, e) => form.Close();
             form.Controls.Add(grid);
             form.Controls.Add(close);
             form.Shown += (s, e) =>
             {
+                // The cache first: setObject carries the read marks over from the rows in the grid.
+                var cached = rss.LoadCache();
                 if (!SiteReachable(rss.LoginUrl))
                 {
-                    Console.WriteLine("offline: cache " + (rss.LoadCache() ? "shown" : "empty"));
+                    Console.WriteLine("offline: cache " + (cached ? "shown" : "empty"));
                     PrintRows(grid);
                     return;
                 }

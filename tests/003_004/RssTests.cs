@@ -53,10 +53,13 @@ namespace Tests.P003
 
             rss.gvRss[6, 1].Value = "2026/12/14 10:00:00";
             rss.GridToFile();
-            var offline = new SptRss(new PrmSptRss(), RssKind.SUPPORT) { gvRss = Grid() };
-            Assert.True(offline.LoadCache());
-            Assert.Equal(Links(rss), Links(offline));
-            Assert.Equal("2026/12/14 10:00:00", offline.gvRss[6, 1].Value);
+            var again = new SptRss(new PrmSptRss { Uname = "GX-0001" }, RssKind.SUPPORT) { gvRss = Grid() };
+            Assert.True(again.LoadCache());
+            Assert.Equal(Links(rss), Links(again));
+            SptRss.CreateRss(again);
+            again.setObject();
+            Assert.Equal(Links(rss), Links(again));
+            Assert.Equal("2026/12/14 10:00:00", again.gvRss[6, 1].Value);
 
             var top = new SptRss(new PrmSptRss { Uname = "GX-0001" }, RssKind.CALLCENTER).getRssTopTitleLink("/rss/callcenter.xml");
             Assert.Equal(new[] { "電話受付時間の変更", "/modules/callcenter/article.php?storyid=3" }, top);
