@@ -2,7 +2,7 @@
 // that 004 aeSUS.SystemUpdateService.SystemUpdate calls. Answers are computed from the request and from the
 // files in <data>/systemupdate/ (tab-separated lines, '#' starts a comment):
 //   users.txt      serials registered with the Concier service: serial, time of the last ConfirmRss
-//   notices.txt    update notices: version, message (newest version first is not needed)
+//   notices.txt    update notices: version, message (in any order)
 //   downloads.txt  downloads: DownloadId, version, file path on this server
 // and <data>/rss/accounts.txt (the RSS site's accounts: serial, password[, system id]) for getConcierPW.
 using System;
