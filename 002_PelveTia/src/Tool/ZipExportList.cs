@@ -10,9 +10,9 @@ using System.IO;
 using GALTENIX.SystemXml;
 using Ionic.Zip;
 using Ionic.Zlib;
-using GALTENIX.BaseControl.BaseListView;
+using static GALTENIX.BaseControl.BaseListView;
 using System.Linq;
-using GALTENIX.BaseControl.BaseTreeView;
+using static GALTENIX.BaseControl.BaseTreeView;
 using PelveTia.Data;
 using Selveno.Talraro.Common.XML;
 
@@ -207,7 +207,7 @@ namespace PelveTia.Tool
 
             // Nothing is written unless the target folder is named as a GUID. The dialog then
             // stays open.
-            if (!Selveno.Talraro.Common.Extensions.IsGuid(target.Name)) return;
+            if (!Selveno.Talraro.Common.ExtensionMethods.IsGuid(target.Name)) return;
 
             using (var zip = new Ionic.Zip.ZipFile())
             {
@@ -223,7 +223,7 @@ namespace PelveTia.Tool
 
                 foreach (var item in target.GetFiles())
                 {
-                    var delfile = item.FullName.Replace(target.Parent.FullName + "\\", "");
+                    var delfile = item.FullName.Replace(target.Parent.FullName + Path.DirectorySeparatorChar, "");
 
                     zip.Entries.Where(fr => fr.FileName.Equals(delfile, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 }
@@ -233,7 +233,7 @@ namespace PelveTia.Tool
                     var p = listView.CheckedItems[i].Tag as FileInfo;
 
                     //指定フォルダ以下に作られたフォルダ構成を取得
-                    var res = p.Directory.FullName.Replace(target.Parent.FullName + "\\", "");
+                    var res = p.Directory.FullName.Replace(target.Parent.FullName + Path.DirectorySeparatorChar, "");
 
                     //単一システムの追加
                     zip.AddDirectory(p.Directory.FullName, res);
