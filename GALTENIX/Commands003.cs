@@ -13,7 +13,7 @@ namespace GALTENIX.Start
         /// <summary>
         /// rss support|callcenter [serial]: the news panel. SptRss reads the feeds on a worker (CreateRss) and
         /// fills the grid on the UI thread (setObject); when the site can't be reached the cache is shown
-        /// (LoadCache, which runs first anyway). A click on a title marks it read; closing the window saves the grid (GridToFile).
+        /// (LoadCache, which runs first anyway). A click on a title marks it read; closing the window then saves the grid (GridToFile).
         /// The site account is the dongle's serial (PrmSptRss.SetHasp); with no dongle it may be given here.
         /// </summary>
         static int Rss(string[] args)
@@ -50,9 +50,11 @@ namespace GALTENIX.Start
             grid.CellFormatting += (s, e) => { if (e.ColumnIndex == 4 && e.Value == null) e.Value = none; };
             grid.Columns.Add("Contents", "分類");
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Visit", Visible = false });
+            var marked = false;
             grid.CellContentClick += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.ColumnIndex != 1 || grid[3, e.RowIndex].Value == null) return;
+                marked = true;
                 grid[6, e.RowIndex].Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 ((DataGridViewLinkCell)grid[1, e.RowIndex]).LinkVisited = true;
                 Console.WriteLine("read: " + rss.SchemeUrl + grid[3, e.RowIndex].Value);
@@ -86,7 +88,8 @@ namespace GALTENIX.Start
                 };
                 timer.Start();
             };
-            form.FormClosing += (s, e) => rss.GridToFile();
+            // Only read marks need saving (a grid holding the "no news" / offline row would replace the cache).
+            form.FormClosing += (s, e) => { if (marked) rss.GridToFile(); };
             Application.Run(form);
             return 0;
         }
