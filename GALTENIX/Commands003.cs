@@ -11,22 +11,21 @@ namespace GALTENIX.Start
     static partial class Program
     {
         /// <summary>
-        /// rss support|callcenter [serial]: the news panel. SptRss reads the feeds on a worker (CreateRss) and
+        /// rss support|callcenter: the news panel. SptRss reads the feeds on a worker (CreateRss) and
         /// fills the grid on the UI thread (setObject); when the site can't be reached the cache is shown
         /// (LoadCache, which runs first anyway). A click on a title marks it read; closing the window then saves the grid (GridToFile).
-        /// The site account is the dongle's serial (PrmSptRss.SetHasp); with no dongle it may be given here.
+        /// The site account is the dongle's serial (PrmSptRss.SetHasp): with no dongle the site refuses the login.
         /// </summary>
         static int Rss(string[] args)
         {
             SystemData.dlgCXRCVD = aeSUS.CnfXMLReader.getConfValues;
             if (args.Length < 1 || !Enum.TryParse(args[0], true, out RssKind kind))
             {
-                Console.Error.WriteLine("usage: GALTENIX.exe rss support|callcenter [serial]");
+                Console.Error.WriteLine("usage: GALTENIX.exe rss support|callcenter");
                 return 2;
             }
             var prm = new PrmSptRss { GaltenixVersion = aeSUS.SUSHI.getUserInfo().GaltenixVersion };
             prm.SetHasp();
-            if (args.Length > 1) prm.Uname = args[1];
             var rss = new SptRss(prm, kind);
             if (!rss.Visible)
             {
