@@ -13,7 +13,6 @@ namespace StubServer
 {
     public sealed class CertificationService : IService
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         private static readonly XNamespace Tempuri = "http://tempuri.org/";
 
         public bool Handle(HttpListenerContext context, string dataDir)
@@ -22,7 +21,7 @@ namespace StubServer
                 || context.Request.HttpMethod != "POST")
                 return false;
 
-            var request = XDocument.Parse(Server.ReadBody(context.Request)).Root.Element(Soap + "Body").Elements().First();
+            var request = Server.SoapCall(context.Request);
             string Field(string name) => (string)request.Element(Tempuri + name) ?? "";
             var operation = request.Name.LocalName;
             Console.WriteLine($"certification: {operation} systemID='{Field("systemID")}' loginID='{Field("loginID")}'");
@@ -53,21 +52,13 @@ namespace StubServer
                     result = new XElement(Tempuri + operation + "Result", "NoRegistrationed");
                     break;
                 default:
-                    Reply(context, 500, new XElement(Soap + "Fault",
-                        new XElement("faultcode", "soap:Client"),
-                        new XElement("faultstring", "unknown operation: " + operation)));
+                    Server.SoapFault(context, "unknown operation: " + operation);
                     return true;
             }
-            Reply(context, 200, new XElement(Tempuri + operation + "Response", result));
+            Server.SoapReply(context, 200, new XElement(Tempuri + operation + "Response", result));
             return true;
         }
 
         private static string XmlDate(DateTime value) => System.Xml.XmlConvert.ToString(value, System.Xml.XmlDateTimeSerializationMode.Local);
-
-        private static void Reply(HttpListenerContext context, int status, XElement body)
-        {
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body));
-            Server.Reply(context, status, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + envelope);
-        }
     }
 }

@@ -13,19 +13,16 @@ namespace StubServer
 {
     public sealed class DownloadList : IService
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace Ns = "http://tempuri.org/";
 
         public bool Handle(HttpListenerContext context, string dataDir)
         {
             var request = context.Request;
             if (!request.Url.AbsolutePath.EndsWith("/Download.asmx", StringComparison.OrdinalIgnoreCase)) return false;
-            XElement call = request.HttpMethod == "POST"
-                ? XDocument.Parse(Server.ReadBody(request)).Root.Element(Soap + "Body")?.Elements().FirstOrDefault() : null;
+            XElement call = request.HttpMethod == "POST" ? Server.SoapCall(request) : null;
             if (call?.Name != Ns + "GetProductFile")
             {
-                Server.Reply(context, 500, "text/xml; charset=utf-8", Envelope(new XElement(Soap + "Fault",
-                    new XElement("faultcode", "soap:Client"), new XElement("faultstring", "unknown operation " + call?.Name))).ToString());
+                Server.SoapFault(context, "unknown operation " + call?.Name);
                 return true;
             }
             var keyword = (string)call.Element(Ns + "keyword") ?? "";
@@ -36,12 +33,8 @@ namespace StubServer
             var rows = files.Select(f => new XElement(Ns + "ArrayOfString",
                 new[] { keyword + "/" + f.Name, f.Name, f.Length.ToString(), f.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss") }
                     .Select(v => new XElement(Ns + "string", v))));
-            Server.Reply(context, 200, "text/xml; charset=utf-8", Envelope(new XElement(Ns + "GetProductFileResponse",
-                new XElement(Ns + "GetProductFileResult", rows))).ToString());
+            Server.SoapReply(context, 200, new XElement(Ns + "GetProductFileResponse", new XElement(Ns + "GetProductFileResult", rows)));
             return true;
         }
-
-        static XDocument Envelope(XElement body) => new XDocument(new XDeclaration("1.0", "utf-8", null),
-            new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body)));
     }
 }

@@ -12,7 +12,6 @@ namespace StubServer
 {
     public sealed class KenzaiVer : IService
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace Ns = "http://tempuri.org/";
         static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
@@ -20,12 +19,10 @@ namespace StubServer
         {
             var request = context.Request;
             if (!request.Url.AbsolutePath.EndsWith("/KenzaiVer.asmx", StringComparison.OrdinalIgnoreCase)) return false;
-            XElement call = request.HttpMethod == "POST"
-                ? XDocument.Parse(Server.ReadBody(request)).Root.Element(Soap + "Body")?.Elements().FirstOrDefault() : null;
+            XElement call = request.HttpMethod == "POST" ? Server.SoapCall(request) : null;
             if (call?.Name != Ns + "GetData")
             {
-                Server.Reply(context, 500, "text/xml; charset=utf-8", Envelope(new XElement(Soap + "Fault",
-                    new XElement("faultcode", "soap:Client"), new XElement("faultstring", "unknown operation " + call?.Name))).ToString());
+                Server.SoapFault(context, "unknown operation " + call?.Name);
                 return true;
             }
             var guid = (string)call.Element(Ns + "guid") ?? "";
@@ -50,12 +47,8 @@ namespace StubServer
             {
                 result.Add(new XAttribute(Xsi + "nil", "true"));
             }
-            Server.Reply(context, 200, "text/xml; charset=utf-8", Envelope(new XElement(Ns + "GetDataResponse", result)).ToString());
+            Server.SoapReply(context, 200, new XElement(Ns + "GetDataResponse", result));
             return true;
         }
-
-        static XDocument Envelope(XElement body) => new XDocument(new XDeclaration("1.0", "utf-8", null),
-            new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
-                new XAttribute(XNamespace.Xmlns + "xsi", Xsi), new XElement(Soap + "Body", body)));
     }
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace StubServer
 {
@@ -62,6 +63,21 @@ namespace StubServer
             using var reader = new StreamReader(request.InputStream, request.ContentEncoding ?? Encoding.UTF8);
             return reader.ReadToEnd();
         }
+
+        public static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        /// <summary>The operation element in the body of a SOAP 1.1 request (null when the body has none).</summary>
+        public static XElement SoapCall(HttpListenerRequest request) =>
+            XDocument.Parse(ReadBody(request)).Root?.Element(Soap + "Body")?.Elements().FirstOrDefault();
+
+        /// <summary>Answers with body inside a SOAP 1.1 envelope.</summary>
+        public static void SoapReply(HttpListenerContext context, int status, XElement body) =>
+            Reply(context, status, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body)));
+
+        /// <summary>Answers with a SOAP 1.1 client fault.</summary>
+        public static void SoapFault(HttpListenerContext context, string text) =>
+            SoapReply(context, 500, new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", text)));
 
         public static void Reply(HttpListenerContext context, int status, string contentType, string body) =>
             Reply(context, status, contentType, Encoding.UTF8.GetBytes(body));

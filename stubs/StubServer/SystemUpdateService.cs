@@ -10,14 +10,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Security;
 using System.Xml.Linq;
 
 namespace StubServer
 {
     public sealed class SystemUpdateService : IService
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace Ws = "http://ws.example/";
         static readonly object Lock = new();
 
@@ -33,17 +31,17 @@ namespace StubServer
             XElement call;
             try
             {
-                call = XDocument.Parse(Server.ReadBody(request)).Root.Element(Soap + "Body").Elements().First();
+                call = Server.SoapCall(request) ?? throw new FormatException("no operation in the SOAP body");
             }
             catch (Exception ex)
             {
-                Fault(context, "soap:Client", "bad request: " + ex.Message);
+                Server.SoapFault(context, "bad request: " + ex.Message);
                 return true;
             }
             var action = (request.Headers["SOAPAction"] ?? "").Trim('"');
             if (call.Name.Namespace != Ws || action != Ws.NamespaceName + call.Name.LocalName)
             {
-                Fault(context, "soap:Client", "unknown operation " + call.Name + " / SOAPAction " + action);
+                Server.SoapFault(context, "unknown operation " + call.Name + " / SOAPAction " + action);
                 return true;
             }
             string Arg(XElement e, string name) => (string)e?.Element(Ws + name) ?? "";
@@ -76,21 +74,18 @@ namespace StubServer
                         result = Table(Path.Combine(dataDir, "rss"), "accounts.txt").FirstOrDefault(r => serial != "" && r[0] == serial)?.ElementAtOrDefault(1) ?? "";
                         break;
                     default:
-                        Fault(context, "soap:Client", "unknown operation " + call.Name.LocalName);
+                        Server.SoapFault(context, "unknown operation " + call.Name.LocalName);
                         return true;
                 }
             }
-            var value = result switch
+            object value = result switch
             {
                 bool b => b ? "true" : "false",
-                string[] a => string.Concat(a.Select(s => "<string>" + SecurityElement.Escape(s) + "</string>")),
-                _ => SecurityElement.Escape((string)result),
+                string[] a => a.Select(s => new XElement(Ws + "string", s)),
+                _ => result,
             };
             var name = call.Name.LocalName;
-            Server.Reply(context, 200, "text/xml; charset=utf-8",
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap.NamespaceName + "\"><soap:Body>" +
-                $"<{name}Response xmlns=\"{Ws.NamespaceName}\"><{name}Result>{value}</{name}Result></{name}Response>" +
-                "</soap:Body></soap:Envelope>");
+            Server.SoapReply(context, 200, new XElement(Ws + name + "Response", new XElement(Ws + name + "Result", value)));
             return true;
         }
 
@@ -132,10 +127,5 @@ namespace StubServer
             if (!File.Exists(path)) return [];
             return File.ReadAllLines(path).Where(l => l.Trim() != "" && !l.StartsWith("#")).Select(l => l.Split('\t')).ToList();
         }
-
-        static void Fault(HttpListenerContext context, string code, string text) =>
-            Server.Reply(context, 500, "text/xml; charset=utf-8",
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap.NamespaceName + "\"><soap:Body><soap:Fault>" +
-                $"<faultcode>{code}</faultcode><faultstring>{SecurityElement.Escape(text)}</faultstring></soap:Fault></soap:Body></soap:Envelope>");
     }
 }
