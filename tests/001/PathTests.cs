@@ -2,6 +2,8 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using GALTENIX;
+using Selveno.Talraro.Common.GALTENIX;
+using Selveno.Talraro.Common.IO;
 using Xunit;
 using DBsetting = GALTENIX.GALTENIXPath.DBsetting;
 
@@ -14,6 +16,7 @@ namespace Tests.P001
         [Fact]
         public void G2_DBListParseSelectAddWrite()
         {
+            LogManager.Current.SetRootDir(Temp.Roaming); // as GALTENIX.exe starts
             string dir = Tmp.Dir("dblist");
             string plans = Path.Combine(dir, "plans", "galtenix.db");
             string favo = Path.Combine(dir, "favo", "favo.db");

@@ -17,6 +17,11 @@ using Xunit;
 
 namespace Tests.P005
 {
+    /// <summary>Runs alone: the log test owns LogManager.Current, which other parts' code logs through.</summary>
+    [CollectionDefinition("LogManager", DisableParallelization = true)]
+    public class LogManagerCollection { }
+
+    [Collection("LogManager")]
     public class CommonTests
     {
         private static string NewDir()
