@@ -167,6 +167,7 @@ namespace Tests.P005
             Assert.True(ProcessState.KillProcess(exe));
             ProcessState.GetProcess(pid)?.WaitForExit(5000);
             Assert.False(ProcessState.SearchProcess(exe));
+            Assert.False(OSInfomation.IsOS(29)); // OS_ANYSERVER
             Assert.Equal("この操作を正しく終了しました。", Selveno.Talraro.Common.WinAPI.NormalError.ErrorMessage(Selveno.Talraro.Common.WinAPI.NormalError.ErrorCode.ERROR_SUCCESS));
         }
     }
