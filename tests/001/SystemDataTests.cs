@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using GALTENIX;
 using Microsoft.Win32;
 using Xunit;
@@ -8,7 +10,7 @@ namespace Tests.P001
     public class SystemDataTests
     {
         // G8: URLs and timeouts come from the product's HKLM key, with the built-in defaults where a value is
-        // missing or of the wrong kind; the develop mode follows the serial.
+        // missing or of the wrong kind; the develop mode follows the serial; the CAD-running check.
         [Fact]
         public void G8_UrlsTimeoutsAndModes()
         {
@@ -28,6 +30,20 @@ namespace Tests.P001
             Assert.Equal("", SystemData.DownloadId);
             Assert.Equal(SystemData.Develop.VRMini, SystemData.DevelopMode("VM0001"));
             Assert.Equal(SystemData.Develop.Non, SystemData.DevelopMode(""));
+
+            // The CAD-running check looks for a process of the CAD's exe (here a copy of sleep).
+            var cad = GALTENIXPath.BuilvisorGALTENIX2.FullName;
+            Directory.CreateDirectory(Path.GetDirectoryName(cad));
+            File.Copy("/bin/sleep", cad, true);
+            try
+            {
+                var running = Process.Start(cad, "30");
+                Assert.True(SystemData.GALTENIXProcessCheck());
+                running.Kill();
+                running.WaitForExit();
+                Assert.False(SystemData.GALTENIXProcessCheck());
+            }
+            finally { File.Delete(cad); }
         }
     }
 }

@@ -167,6 +167,11 @@ namespace Tests.P005
             Assert.True(ProcessState.KillProcess(exe));
             ProcessState.GetProcess(pid)?.WaitForExit(5000);
             Assert.False(ProcessState.SearchProcess(exe));
+            pid = ProcessState.StartProcess(null, exe, commandInput: "2");
+            Assert.Equal(pid, ProcessState.SearchProcessID(exe));
+            Assert.True(ProcessState.SearchProcess2(pid));
+            ProcessState.WaitForExit(exe, endtime: 20000);
+            Assert.False(ProcessState.SearchProcess2(pid));
             Assert.False(OSInfomation.IsOS(29)); // OS_ANYSERVER
             Assert.Equal("この操作を正しく終了しました。", Selveno.Talraro.Common.WinAPI.NormalError.ErrorMessage(Selveno.Talraro.Common.WinAPI.NormalError.ErrorCode.ERROR_SUCCESS));
         }
