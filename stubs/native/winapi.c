@@ -2,8 +2,11 @@
  * STAND-IN for the Windows API functions that the program P/Invokes and Linux lacks
  * (kernel32 profile functions, shlwapi StrCmpLogicalW and IsOS, user32 GetSystemMetrics).
  * Built by the build with gcc as libwinapi.so and mapped by stubs/native/dllmap.config.
- * The profile functions really read and write INI files (UTF-8 text; sections and keys
- * match without regard to case); Ansi imports reach the ...A names, Unicode ones the ...W names.
+ * The profile functions really read and write INI files, in Shift_JIS (code page 932, as the Windows
+ * profile functions on a Japanese system and the program's own files, ExResources.UseEncoding), converted
+ * with glibc's iconv to and from UTF-8 in memory; sections and keys match without regard to case.
+ * Ansi imports reach the ...A names with UTF-8 strings (Mono's Ansi marshalling here), Unicode ones
+ * (CharSet.Unicode, as 005 IniFile declares them) the ...W names with UTF-16 strings.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -11,6 +14,7 @@
 #include <strings.h>
 #include <ctype.h>
 #include <stdint.h>
+#include <iconv.h>
 
 typedef uint16_t wchar16;
 
@@ -24,6 +28,21 @@ static char *trim(char *s)
     char *e = s + strlen(s);
     while (e > s && (e[-1] == ' ' || e[-1] == '\t' || e[-1] == '\r' || e[-1] == '\n')) *--e = 0;
     return s;
+}
+
+/* s converted between code pages ("CP932", "UTF-8"); what can't be converted becomes '?' */
+static char *convert(const char *s, const char *to, const char *from)
+{
+    iconv_t cd = iconv_open(to, from);
+    size_t left = strlen(s), room = left * 3 + 1;
+    char *out = malloc(room), *in = (char *)s, *o = out;
+    while (left && iconv(cd, &in, &left, &o, &room) == (size_t)-1) {
+        *o++ = '?'; room--; in++; left--;
+        if (!strcmp(from, "UTF-8")) while (left && (*in & 0xC0) == 0x80) { in++; left--; }
+    }
+    *o = 0;
+    iconv_close(cd);
+    return out;
 }
 
 static void ini_load(Ini *ini, const char *path)
@@ -40,7 +59,7 @@ static void ini_load(Ini *ini, const char *path)
         size_t n = strlen(s);
         while (n && (s[n - 1] == '\n' || s[n - 1] == '\r')) s[--n] = 0;
         ini->lines = realloc(ini->lines, sizeof(char *) * (ini->count + 1));
-        ini->lines[ini->count++] = strdup(s);
+        ini->lines[ini->count++] = convert(s, "UTF-8", "CP932");
     }
     fclose(f);
 }
@@ -49,7 +68,11 @@ static int ini_save(Ini *ini, const char *path)
 {
     FILE *f = fopen(path, "wb");
     if (!f) return 0;
-    for (int i = 0; i < ini->count; i++) fprintf(f, "%s\r\n", ini->lines[i]);
+    for (int i = 0; i < ini->count; i++) {
+        char *line = convert(ini->lines[i], "CP932", "UTF-8");
+        fprintf(f, "%s\r\n", line);
+        free(line);
+    }
     fclose(f);
     return 1;
 }

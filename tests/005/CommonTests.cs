@@ -52,7 +52,7 @@ namespace Tests.P005
         public void IniSettingsAreReadAndWrittenThroughTheProfileFunctions()
         {
             var ini = Path.Combine(NewDir(), "ccad.ini");
-            File.WriteAllText(ini, "[regkey]\r\ncompany=テスト工務店\r\n[mode]\r\nconcier=3\r\n");
+            File.WriteAllText(ini, "[regkey]\r\ncompany=テスト工務店\r\n[mode]\r\nconcier=3\r\n", ExResources.UseEncoding);
             Assert.Equal("テスト工務店", IniFile.GetString("regkey", "company", "x", ini));
             Assert.Equal(3, IniFile.GetInt("mode", "concier", ini));
             Assert.Equal(7, IniFile.GetInt("mode", "missing", 7, ini));
