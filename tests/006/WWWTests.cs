@@ -102,7 +102,8 @@ namespace Tests.P006
                 SystemStruct.Root = NewDir();
                 var contents = Assembly.Load("GALTENIX").GetType("GALTENIX.Start.Program").GetMethod("Contents", BindingFlags.Static | BindingFlags.NonPublic);
                 Assert.Equal(0, OnUiThread(() => contents.Invoke(null, new object[] { new string[0] })));
-                Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(SystemStruct.GetFullPath(SystemStruct.EN.GUID), g, g + ".gdp"))));
+                Assert.All(new[] { (SystemStruct.EN.GUID, guids[0]), (SystemStruct.EN.GuidV2, guids[1]) },
+                    a => Assert.True(File.Exists(Path.Combine(SystemStruct.GetFullPath(a.Item1), a.Item2, a.Item2 + ".gdp"))));
             }
             var saved = XML<Settings>.XMLReaderSt(Temp.DATASTATION2);
             Assert.Equal(new[] { "pack_a.spz", "pack_b.spz" }, saved.EntryFiles.Select(a => a.NAME));

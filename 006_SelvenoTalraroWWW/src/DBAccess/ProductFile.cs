@@ -384,6 +384,7 @@ namespace Selveno.Talraro.WWW.DBAccess
 							}
 							entry.ID = file.ID;
 							entry.SIZE = file.SIZE;
+							entry.DataVersion = file.DataVersion;
 							// Only a Latest entry is moved back to Update so that it is fetched
 							// again. An entry still at None stays None, since it has never been
 							// fetched.
