@@ -145,7 +145,8 @@ namespace Tests.P006
             var db = Path.Combine(NewDir(), "DStation.db");
             using (StartServer(data))
             {
-                Assert.Equal(DialogResult.OK, OnUiThread(() => new ProgressDialog(db, new[] { guids[0] }, new[] { guids[1] }).ShowDialog()));
+                // A part the service does not have is skipped; the later ones are still fetched.
+                Assert.Equal(DialogResult.Abort, OnUiThread(() => new ProgressDialog(db, new[] { Guid.NewGuid().ToString().ToUpper(), guids[0] }, new[] { guids[1] }).ShowDialog()));
             }
             Assert.All(guids, g => Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(db), g, g + ".gdp"))));
         }

@@ -55,7 +55,8 @@ namespace Selveno.Talraro.WWW.Files
                         label.Text = ex.Message;
                         return DialogResult.Abort;
                     }
-                    if (data != null)
+                    // A part the service does not have comes back empty here (its nil result read as an empty array): skipped.
+                    if (data != null && data.Length > 0)
                     {
                         using (var zf = ZipFile.Read(new MemoryStream(data)))
                         {
