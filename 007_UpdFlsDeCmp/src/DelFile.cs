@@ -65,8 +65,8 @@ namespace UpdFlsDeCmp
 						string strPath = Path.Combine(GaltenixInstallPath, line);
 
 						//ファイル判定する
-						//＞最後のドットが最後の円マークより後ろならファイルとして扱う
-						if (strPath.LastIndexOf(".") > strPath.LastIndexOf("\\"))
+						//＞最後のドットが最後の円マーク・スラッシュより後ろならファイルとして扱う
+						if (strPath.LastIndexOf(".") > strPath.LastIndexOfAny(new[] { '\\', '/' }))
 						{
 							//ファイルが存在すれば削除
 							if (File.Exists(strPath))

@@ -16,7 +16,7 @@ namespace Tests.P007
         [Fact]
         public void D1_AppliesUpdateZipAndDeleteList()
         {
-            var root = Path.Combine(Path.GetTempPath(), "p007d1" + Guid.NewGuid().ToString("N"));
+            var root = Path.Combine(Path.GetTempPath(), "p007.d1" + Guid.NewGuid().ToString("N")); // a dot in the install path
             var install = Path.Combine(root, "GALTENIX");
             var sjis = Encoding.GetEncoding("shift_jis");
             Directory.CreateDirectory(Path.Combine(install, "olddir"));
