@@ -91,8 +91,8 @@ namespace UpdFlsDeCmp
 			DeCmp.Instance.DeCompression((string)e.Argument, installPath, false);
 			if (bgw.CancellationPending) { e.Cancel = true; return; }
 
-			//セットアップファイルをセットアップフォルダへ展開
-			DeCmp.Instance.DeCompression((string)e.Argument, Path.Combine(installPath, Cnf.Instance.SetupFilePath), true);
+			//セットアップファイルをセットアップフォルダへ展開(エントリが自身のsetupフォルダを持つ)
+			DeCmp.Instance.DeCompression((string)e.Argument, installPath, true);
 			if (bgw.CancellationPending) { e.Cancel = true; return; }
 
 			//削除リストのファイルを削除

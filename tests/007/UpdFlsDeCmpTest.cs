@@ -29,7 +29,7 @@ namespace Tests.P007
             {
                 zip.AddEntry("readme.txt", "new");
                 zip.AddEntry("bin/部品.dll", "part");
-                zip.AddEntry("setup.ini", "setup");
+                zip.AddEntry("setup/setup.ini", "setup");
                 zip.Save(Path.Combine(root, "data", "UpdFlsDeCmp", "update.zip"));
             }
             var free = new TcpListener(IPAddress.Loopback, 0);
