@@ -721,7 +721,7 @@ namespace brimeLin
                         }
 
                         string data = file.ReadLine();
-                        string[] arrstrText = data.Split(new Char[] { '\t' });
+                        string[] arrstrText = Array.ConvertAll(data.Split(new Char[] { '\t' }), a => a.Replace("\\t", "\t"));
                         // Lines without a tab, such as blank ones, are skipped.
                         if (arrstrText.Length == 1)
                         {

@@ -52,10 +52,12 @@ namespace Tests.P003
             Assert.Equal("2026年12月10日", rss.gvRss[0, 0].Value);
 
             rss.gvRss[6, 1].Value = "2026/12/14 10:00:00";
+            rss.gvRss[2, 0].Value = "本文\t続き"; // the cache escapes the tab
             rss.GridToFile();
             var again = new SptRss(new PrmSptRss { Uname = "GX-0001" }, RssKind.SUPPORT) { gvRss = Grid() };
             Assert.True(again.LoadCache());
             Assert.Equal(Links(rss), Links(again));
+            Assert.Equal("本文\t続き", again.gvRss[2, 0].Value);
             SptRss.CreateRss(again);
             again.setObject();
             Assert.Equal(Links(rss), Links(again));
