@@ -16,7 +16,7 @@ namespace Tests.P007
         [Fact]
         public void D1_AppliesUpdateZipAndDeleteList()
         {
-            var root = Path.Combine(Path.GetTempPath(), "p007d1" + Guid.NewGuid().ToString("N"));
+            var root = Path.Combine(Path.GetTempPath(), "p007.d1" + Guid.NewGuid().ToString("N")); // a dot in the install path
             var install = Path.Combine(root, "GALTENIX");
             var sjis = Encoding.GetEncoding("shift_jis");
             Directory.CreateDirectory(Path.Combine(install, "olddir"));
@@ -29,7 +29,7 @@ namespace Tests.P007
             {
                 zip.AddEntry("readme.txt", "new");
                 zip.AddEntry("bin/部品.dll", "part");
-                zip.AddEntry("setup.ini", "setup");
+                zip.AddEntry("setup/setup.ini", "setup");
                 zip.Save(Path.Combine(root, "data", "UpdFlsDeCmp", "update.zip"));
             }
             var free = new TcpListener(IPAddress.Loopback, 0);
