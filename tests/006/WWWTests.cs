@@ -126,6 +126,7 @@ namespace Tests.P006
             var pf = new ProductFile();
             using (StartServer(data))
             {
+                SystemStruct.Root = NewDir();
                 Assert.True(pf.WebDataUpdateAsync(false).Result);
             }
             var entry = Assert.Single(XML<Settings>.XMLReaderSt(Temp.DATASTATION2).EntryFiles);
