@@ -42,6 +42,13 @@ namespace Tests.P002
             return db;
         }
 
+        /// <summary>A copy at path of the shipped empty cart DB (empty.db beside the program).</summary>
+        public static DBBase EmptyDb(string path)
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "empty.db"), path);
+            return new DBBase { DBPath = path };
+        }
+
         /// <summary>An item row (ShareID 1) under a cart row.</summary>
         public static void Item(DBBase db, long tid, long parent, long kind, string name, string guid, string filePath)
         {

@@ -32,7 +32,7 @@ namespace Tests.P002
             NodeSet.Instance.Default();
         }
 
-        static DBBase FavoDb(string folder) => Db(Path.Combine(folder, "favo.db"), (1, -1, 5, 5, "お気に入り", null, 0, 0));
+        static DBBase FavoDb(string folder) => EmptyDb(Path.Combine(folder, "favo.db"));
 
         // P6: rows saved through the typed DataSet come back through the adapters' queries; a new row takes the
         // CREATE TABLE defaults (Sort unsorted, shown, ttlcd 6; an item's ShareID 1); a sort change is saved.
