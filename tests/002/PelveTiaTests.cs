@@ -83,12 +83,12 @@ namespace Tests.P002
 
         // P2: each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
         // the favourites with the plan, a JPEG thumbnail and a system.xml; a plan without its data file is skipped.
+        // The favourites DB is new (no items yet).
         [Fact]
         public void P2_FavouritesMigration()
         {
             string components = Dir("p2c"), favorites = Dir("p2f");
             var db = FavoDb(favorites);
-            Item(db, 1, 1, 5, "old", G1, G1 + "\\_sys_galtenix\\o.cdb");
             foreach (var (folder, name, data) in new[] { ("kitchen", "k1", true), ("bath", "b1", true), ("bath", "b2", false) })
             {
                 string d = Directory.CreateDirectory(Path.Combine(components, folder)).FullName;
@@ -174,16 +174,14 @@ namespace Tests.P002
             Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", archive.EntryFileNames);
         }
 
-        // P5: OK imports the archive's favourite into the favourites DB of the list: its folder beside the DB,
-        // a folder row for its parent path, its cart and item rows.
+        // P5: OK imports the archive's favourite into the favourites DB of the list (new DBs, no items yet): its
+        // folder beside the DB, a folder row for its parent path, its cart and item rows.
         [Fact]
         public void P5_ImportArchive()
         {
             string dir = Dir("p5"), plan = Dir("p5plan");
             var favo = FavoDb(dir);
-            Item(favo, 1, 1, 5, "old", G2, G2 + "\\_sys_galtenix\\o.cdb");
-            var planDb = Db(Path.Combine(plan, "plan.db"), (1, -1, 1, 1, "物件", null, 0, 0));
-            Item(planDb, 7, 1, 1, "p", G2, G2 + "\\_sys_galtenix\\p.cdb");
+            var planDb = EmptyDb(Path.Combine(plan, "plan.db"));
             string src = Dir("p5src");
             SystemXml(src, G1, 5, "Lights\\Lamp", 1);
             string zip = Path.Combine(src, "Lamp.zip");

@@ -20,8 +20,8 @@ namespace PelveTia.Data
         /// <returns></returns>
         public static int GetMaxTID(DataSet.wk_item_dlDataTable localitem)
         {
-            // Gaps are not refilled. Max throws when the table has no rows.
-            return (int)(from fr in localitem select fr.TID).Max() + 1;
+            // Gaps are not refilled. An empty table gives the first TID, 1.
+            return (int)(from fr in localitem select fr.TID).DefaultIfEmpty().Max() + 1;
         }
         #endregion
 
