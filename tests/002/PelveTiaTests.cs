@@ -83,7 +83,7 @@ namespace Tests.P002
 
         // P2: each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
         // the favourites with the plan, a JPEG thumbnail and a system.xml; a plan without its data file is skipped.
-        // The favourites DB is new (no items yet).
+        // The favourites DB is new (no items yet); the rebuild of the DB then takes the items made.
         [Fact]
         public void P2_FavouritesMigration()
         {
@@ -110,6 +110,7 @@ namespace Tests.P002
             Assert.Equal(Path.Combine("kitchen", "k1"), made[1].VirtualPath);
             Assert.Equal(5, made[1].Kind);
             Assert.True(File.Exists(Path.Combine(favorites, made[1].GUID, "_sys_galtenix", "thumbnail.jpg")));
+            Assert.Equal(2, ProgressDialog.ShowDialog(null, db.DBPath, "tester", 5, false, (FileInfo)null, null));
         }
 
         static System.Collections.Generic.IEnumerable<Button> Buttons(Control c) =>

@@ -2,7 +2,7 @@ namespace GALTENIX.SystemXml {
     /// <summary>
     /// Root element of system.xml / usersystem.xml beside each item (read and written by cSystemXml
     /// through XML&lt;cSystem&gt;). Text fields start empty so a file that lacks an element still reads
-    /// as "" rather than null.
+    /// as "" rather than null; Visible starts as "0", a shown item (VisibleFlg 0).
     /// </summary>
     [System.Serializable]
     public class cSystem {
@@ -22,7 +22,7 @@ namespace GALTENIX.SystemXml {
         public string DisplayName { get; set; } = "";
         public string VirtualPath { get; set; } = "";
         public string FilePath { get; set; } = "";
-        public string Visible { get; set; } = "";
+        public string Visible { get; set; } = "0";
         public string Ext1 { get; set; } = "";
         public string Ext2 { get; set; } = "";
         public string Ext3 { get; set; } = "";
