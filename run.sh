@@ -17,10 +17,12 @@ esac
 case "$program ${1:-}" in
   "GALTENIX contents"*|"GALTENIX parts"*)
     # The contents URL (HKLM <company>\<product>\standard, Mono's registry) points at the stand-in; the
-    # user name "galtenix@" meets WebSet's rule for the contents host. Install root: /tmp/galtenix unless set.
+    # user name "galtenix@" meets WebSet's rule for the contents host.
     csharp -e 'var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("software\\サンプル商事\\Buildvisor GALTENIX\\standard");
-      k.SetValue("url_contents_primary", "http://galtenix@127.0.0.1:'"${STUB_PORT:-8765}"'/");
-      if (k.GetValue("InstallPath") == null) k.SetValue("InstallPath", "/tmp/galtenix");' >/dev/null ;;
+      k.SetValue("url_contents_primary", "http://galtenix@127.0.0.1:'"${STUB_PORT:-8765}"'/");' >/dev/null ;;
 esac
+# Every GALTENIX command: the install root (InstallPath under the same key) is /tmp/galtenix unless set.
+[ "$program" != GALTENIX ] || csharp -e 'var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("software\\サンプル商事\\Buildvisor GALTENIX\\standard");
+  if (k.GetValue("InstallPath") == null) k.SetValue("InstallPath", "/tmp/galtenix");' >/dev/null
 exe=$(ls "$here"/*/bin/Debug/net48/"$program".exe | head -n 1)
 mono "$exe" "$@"
