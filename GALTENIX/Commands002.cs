@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GALTENIX.BaseControl;
 using GALTENIX.DbClass.Connector;
@@ -97,6 +98,9 @@ namespace GALTENIX.Start
         static int ZipImport(string[] args)
         {
             ZipImportList.ShowDialog(null, args.Select(Path.GetFullPath).ToArray());
+            // The dialog (a private static) stays undisposed; Mono's finalizer at exit then lays it out after its fonts
+            // are gone and the program ends in a crash now and then: dispose it while they are alive.
+            ((IDisposable)typeof(ZipImportList).GetField("MyForm", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.Dispose();
             Console.WriteLine(ZipImportList.FindKey);
             return 0;
         }
