@@ -214,7 +214,7 @@ namespace GALTENIX.BukkenThumbnail
                     int hei = videoInfoHeader.BmiHeader.Height;
 
                     // pinnedObjectのstride（横方向のをバイト数 ※4の倍数であれば大丈夫）
-                    int stride = videoInfoHeader.BmiHeader.BitCount / 8 * wid;
+                    int stride = (videoInfoHeader.BmiHeader.BitCount / 8 * wid + 3) & ~3;
 
                     // 対象データをbyte[]から取り出す
                     GCHandle hnd = GCHandle.Alloc(saveData, GCHandleType.Pinned);
