@@ -352,10 +352,11 @@ public System.DateTime UpdateTime
 {
     get
     {
-        // There is no DBNull or default handling here. A DateTime value is cast directly. Any
+        // DBNull or null returns a default DateTime. A DateTime value is cast directly. Any
         // other value, such as a string from the string-array constructor, goes to the
         // InvalidCastException branch and is parsed from its text form.
         System.DateTime ret = new System.DateTime();
+        if (System.DBNull.Value.Equals(oUpdateTime.Value) || oUpdateTime.Value == null) return ret;
         try { ret = (System.DateTime)oUpdateTime.Value; }
         catch (System.InvalidCastException) { ret = System.DateTime.Parse(oUpdateTime.Value.ToString()); }
         return ret;
@@ -607,9 +608,9 @@ public System.DateTime CheckOutTime
     get
     {
         if (System.DBNull.Value.Equals(oCheckOutTime.Value) || oCheckOutTime.Value == null) oCheckOutTime.Value = oCheckOutTime.DefaultValue;
-        // The cast needs a boxed DateTime. A string value, such as one from the string-array
-        // constructor, throws InvalidCastException here, unlike UpdateTime.
-        return (System.DateTime)oCheckOutTime.Value;
+        // A boxed DateTime is cast. A string value, such as one from the string-array
+        // constructor, is parsed from its text form, as UpdateTime does.
+        return (oCheckOutTime.Value is System.DateTime) ? (System.DateTime)oCheckOutTime.Value : System.DateTime.Parse(oCheckOutTime.Value.ToString());
     }
     set
     {
@@ -825,9 +826,9 @@ public cCnWkCart(GALTENIX.Interface.IDbAdapter l_adp, System.Data.Common.DbDataR
     if (dr == null) { return; }
     adp = l_adp;
     CartPlan = new cCartPlan();
-    // Unlike the DataRow constructor, this does not check for an unknown name. Every reader column
-    // must match a field name, or the null returned by getFieldObj is dereferenced.
-    for (int i = 0; i < dr.FieldCount; i++) { this.CartPlan.getFieldObj(dr.GetName(i)).Value = dr[i]; }
+    // As in the DataRow constructor, a reader column with no matching field name is skipped.
+    cCn.IField wkfld;
+    for (int i = 0; i < dr.FieldCount; i++) { wkfld = this.CartPlan.getFieldObj(dr.GetName(i)); if (wkfld != null) { wkfld.Value = dr[i]; } }
 }
 public cCnWkCart(GALTENIX.Interface.IDbAdapter l_adp, string[] strdr)
 {
