@@ -305,7 +305,7 @@ namespace GALTENIX.DbClass.Connector
             {
                 // A value that came from a reader or row is already a DateTime and casts directly.
                 // Text from the string-array constructor fails the cast and is parsed instead.
-                get { DateTime rtnval = new DateTime(); try { rtnval = (DateTime)oUpdateTime.Value; } catch (InvalidCastException) { rtnval = DateTime.Parse(oUpdateTime.Value.ToString()); } return rtnval; }
+                get { DateTime rtnval = new DateTime(); if (DBNull.Value.Equals(oUpdateTime.Value) || oUpdateTime.Value == null) return rtnval; try { rtnval = (DateTime)oUpdateTime.Value; } catch (InvalidCastException) { rtnval = DateTime.Parse(oUpdateTime.Value.ToString()); } return rtnval; }
                 set { oUpdateTime.Value = value; }
             }
 
@@ -425,7 +425,7 @@ namespace GALTENIX.DbClass.Connector
             {
                 // A missing check-out time becomes the default DateTime value, so this never
                 // returns null.
-                get { if (DBNull.Value.Equals(oCheckOutTime.Value) || oCheckOutTime.Value == null) oCheckOutTime.Value = oCheckOutTime.DefaultValue; return (DateTime)oCheckOutTime.Value; }
+                get { if (DBNull.Value.Equals(oCheckOutTime.Value) || oCheckOutTime.Value == null) oCheckOutTime.Value = oCheckOutTime.DefaultValue; return (oCheckOutTime.Value is DateTime) ? (DateTime)oCheckOutTime.Value : DateTime.Parse(oCheckOutTime.Value.ToString()); }
                 set { oCheckOutTime.Value = value; }
             }
 
