@@ -105,9 +105,10 @@ namespace GALTENIX
                 case 3:
                 case 4:
                     return 2;
-                // Kind 1 keeps position 1, matching IndexToKind.
+                // Kinds 0 and 1 keep their position, matching IndexToKind.
+                case 0:
                 case 1:
-                    return 1;
+                    return kind;
                 // Kinds above 4 shift down by two to undo IndexToKind; for example, kind 7 becomes
                 // position 5 and kind 14 becomes position 12.
                 default:
