@@ -105,7 +105,7 @@ namespace GALTENIX.SystemXml {
 
             // The document is copied into memory before returning, so the file is closed and the
             // returned stream does not depend on it.
-            using (var mem = new System.IO.FileStream(path, System.IO.FileMode.Open))
+            using (var mem = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
             {
                 return XmlCheck(mem);
             }
@@ -163,7 +163,7 @@ namespace GALTENIX.SystemXml {
             {
                 equal = false;
             }
-            else
+            else if (sysJson != null)
             {
                 if (!sysJson.Update_ID.Equals(directoryJson.Update_ID, System.StringComparison.CurrentCulture)) equal = false;
                 // Only a user copy with a lower Version counts as a difference. A higher user
