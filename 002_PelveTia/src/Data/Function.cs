@@ -55,7 +55,7 @@ namespace PelveTia.Data
             // Everything below runs only while the marker is unset.
             if (rootrow["Description"] == System.DBNull.Value)
             {
-                string[] subKeyNames = null;
+                string[] subKeyNames = new string[0];
                 Microsoft.Win32.RegistryKey rootKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Selveno.Talraro.Common.GALTENIX.RegSet.GetBaseKey);
 
                 if (rootKey != null)
