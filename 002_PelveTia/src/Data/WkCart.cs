@@ -352,7 +352,7 @@ namespace PelveTia.Data
         {
             var rData = localdata.Where((data) =>
             {
-                return (data.ItemType == kind + 105 && data.VirtualPath == vpath && (!data.GUID.Equals(guid, StringComparison.CurrentCultureIgnoreCase)));
+                return (data.ItemType == kind + 105 && data.VirtualPath == vpath && (!String.Equals(data.GUID, guid, StringComparison.CurrentCultureIgnoreCase)));
             });
             return rData;
         }
