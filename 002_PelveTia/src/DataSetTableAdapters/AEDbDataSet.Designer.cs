@@ -52,9 +52,9 @@ namespace PelveTia.DataSetTableAdapters {
         ///他のデータアクセスコマンド使用のために接続を開く
         /// </summary>
         public System.Data.SQLite.SQLiteConnection OpenConnection() {
-            this.Connection.ConnectionString = DBConnectionString;
             if (this.Connection.State == System.Data.ConnectionState.Open)
                 this.Connection.Close();
+            this.Connection.ConnectionString = DBConnectionString;
             this.Connection.Open();
             return this.Connection;
         }
@@ -111,6 +111,8 @@ namespace PelveTia.DataSetTableAdapters {
 
             if (AutoTransaction)
                 transactionStart();
+            else
+                this.Connection.Open();
             try {
                 System.Data.SQLite.SQLiteCommand com = new System.Data.SQLite.SQLiteCommand { CommandText = SQL.Create_Wktsymbol, Connection = this.Connection };
                 ret = com.ExecuteNonQuery();
@@ -300,9 +302,9 @@ namespace PelveTia.DataSetTableAdapters {
         ///他のデータアクセスコマンド使用のために接続を開く
         /// </summary>
         public System.Data.SQLite.SQLiteConnection OpenConnection() {
-            this.Connection.ConnectionString = DBConnectionString;
             if (this.Connection.State == System.Data.ConnectionState.Open)
                 this.Connection.Close();
+            this.Connection.ConnectionString = DBConnectionString;
             this.Connection.Open();
             return this.Connection;
         }
@@ -359,6 +361,8 @@ namespace PelveTia.DataSetTableAdapters {
 
             if (AutoTransaction)
                 transactionStart();
+            else
+                this.Connection.Open();
             try {
                 System.Data.SQLite.SQLiteCommand com = new System.Data.SQLite.SQLiteCommand { CommandText = SQL.Create_Wktmaster, Connection = this.Connection };
                 ret = com.ExecuteNonQuery();
