@@ -252,15 +252,15 @@ namespace PelveTia.DataSetTableAdapters
         #endregion
         /// <summary>
         /// MAX(CartID) + 1 is taken over the whole table, for example 41 gives 42. On an empty
-        /// table MAX is NULL, so CartID becomes NULL and the NOT NULL rule rejects the insert.
+        /// table MAX is NULL, so numbering starts at 1.
         /// ShareID takes its default of 0.
         /// </summary>
         public static readonly string Insert_Wkcart_Simple = @"
-INSERT INTO wk_cart (CartID) SELECT MAX(CartID) + 1 from wk_cart;";
+INSERT INTO wk_cart (CartID) SELECT COALESCE(MAX(CartID), 0) + 1 from wk_cart;";
         public static readonly string Insert_Wkcart_Init2 = @"
 INSERT INTO wk_cart (ShareID, CartID, UpdateTime, Update_ID, Kind, Version, Parent, Sort, DisplayName, VirtualPath,
                     VisibleFlg, ItemType, Description) 
-SELECT @ShareID, MAX(CartId) + 1, @UpdateTime, @Update_ID, @Kind, @Version, @Parent, @Sort, @DisplayName, @VirtualPath,
+SELECT @ShareID, COALESCE(MAX(CartId), 0) + 1, @UpdateTime, @Update_ID, @Kind, @Version, @Parent, @Sort, @DisplayName, @VirtualPath,
                     @VisibleFlg, @ItemType, @Description 
 FROM wk_cart;";
         /// <summary>
@@ -271,10 +271,10 @@ FROM wk_cart;";
         public static readonly string Get_wk_cart_LastRow = @"
 select * from wk_cart where ROWID = last_insert_rowid();";
         /// <summary>
-        /// Same numbering as the cart version: the max TID plus 1, and NULL on an empty table.
+        /// Same numbering as the cart version: the max TID plus 1, and 1 on an empty table.
         /// </summary>
         public static readonly string Insert_Wkitem_Simple = @"
-INSERT INTO wk_item_dl (TID) SELECT MAX(TID) + 1 from wk_item_dl;";
+INSERT INTO wk_item_dl (TID) SELECT COALESCE(MAX(TID), 0) + 1 from wk_item_dl;";
         /// <summary>
         /// TID is numbered across every ShareID. ShareID, TID and the listed columns are set here,
         /// and every other column takes its default.
@@ -282,7 +282,7 @@ INSERT INTO wk_item_dl (TID) SELECT MAX(TID) + 1 from wk_item_dl;";
         public static readonly string Insert_Wkitem_Init2 = @"
 INSERT INTO wk_item_dl (ShareID, TID, UpdateTime, Update_ID, Kind, Version, Parent, Sort, DisplayName, VirtualPath,
                     VisibleFlg, ItemType, Description) 
-SELECT @ShareID, MAX(TID) + 1, @UpdateTime, @Update_ID, @Kind, @Version, @Parent, @Sort, @DisplayName, @VirtualPath,
+SELECT @ShareID, COALESCE(MAX(TID), 0) + 1, @UpdateTime, @Update_ID, @Kind, @Version, @Parent, @Sort, @DisplayName, @VirtualPath,
                     @VisibleFlg, @ItemType, @Description 
 FROM wk_item_dl;";
         /// <summary>
