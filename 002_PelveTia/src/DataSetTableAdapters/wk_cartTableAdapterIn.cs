@@ -65,14 +65,15 @@ namespace PelveTia.DataSetTableAdapters
         /// <returns></returns>
         public SQLiteConnection OpenConnection()
         {
-            // The connection string is set before the state check, so the reopen below always uses
-            // the current DbPath.
-            this.Connection.ConnectionString = this.DBConnectionString;
             // 2014/12/08　コネクションを開いている状態ならいったん閉じて開き直す。
             if (this.Connection.State == ConnectionState.Open)
             {
                 this.Connection.Close();
             }
+
+            // The connection string is set after the state check, so the reopen below always uses
+            // the current DbPath.
+            this.Connection.ConnectionString = this.DBConnectionString;
 
             this.Connection.Open();
             return this.Connection;
@@ -319,6 +320,10 @@ namespace PelveTia.DataSetTableAdapters
             {
                 this.transactionStart();
             }
+            else
+            {
+                this.OpenConnection();
+            }
 
             try
             {
@@ -363,6 +368,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
@@ -420,6 +429,10 @@ namespace PelveTia.DataSetTableAdapters
             {
                 this.transactionStart();
             }
+            else
+            {
+                this.OpenConnection();
+            }
 
             try
             {
@@ -473,6 +486,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
@@ -1349,6 +1366,10 @@ namespace PelveTia.DataSetTableAdapters
             {
                 this.transactionStart();
             }
+            else
+            {
+                this.OpenConnection();
+            }
 
             int ret;
 
@@ -1538,6 +1559,10 @@ namespace PelveTia.DataSetTableAdapters
             {
                 this.transactionStart();
             }
+            else
+            {
+                this.OpenConnection();
+            }
 
             int ret;
 
@@ -1579,6 +1604,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             int ret;
