@@ -69,15 +69,15 @@ namespace PelveTia.DataSetTableAdapters
         /// </summary>
         public SQLiteConnection OpenConnection()
         {
-            //-----接続文字列の代入
-            this.Connection.ConnectionString = this.DBConnectionString;
-
-            // An open connection is closed first, so Open always starts a new session that uses
-            // the connection string just assigned.
+            // An open connection is closed first, so the connection string can be assigned and
+            // Open always starts a new session that uses it.
             if (this.Connection.State == System.Data.ConnectionState.Open)
             {
                 this.Connection.Close();
             }
+
+            //-----接続文字列の代入
+            this.Connection.ConnectionString = this.DBConnectionString;
 
             this.Connection.Open();
             //-----オープン状態のコネクションを返す
@@ -185,6 +185,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction == true)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
