@@ -41,14 +41,14 @@ namespace PelveTia.DataSetTableAdapters
         }
 
         /// <summary>
-        /// An already open connection is closed and reopened so the connection string set just
-        /// above takes effect. Any transaction still open on it ends with the close.
+        /// An already open connection is closed first, so the connection string can be set and
+        /// takes effect on the reopen. Any transaction still open on it ends with the close.
         /// </summary>
         public SQLiteConnection OpenConnection()
         {
-            Connection.ConnectionString = DBConnectionString;
             if (Connection.State == ConnectionState.Open)
             { Connection.Close(); }
+            Connection.ConnectionString = DBConnectionString;
             Connection.Open();
             return this.Connection;
         }
@@ -73,6 +73,7 @@ namespace PelveTia.DataSetTableAdapters
 
         private void transactionRollBack()
         {
+            if (transaction == null) { return; }
             transaction.Rollback();
             transaction.Dispose();
             transaction = null;
@@ -116,6 +117,7 @@ namespace PelveTia.DataSetTableAdapters
                 command = new SQLiteCommand();
                 command.CommandText = SQL.Create_Wkhistory;
                 command.Connection = Connection;
+                if (Connection.State != ConnectionState.Open) { Connection.Open(); }
 
                 // CREATE TABLE reports 0 affected rows, so i is 0 even when the table is created.
                 i += command.ExecuteNonQuery();
