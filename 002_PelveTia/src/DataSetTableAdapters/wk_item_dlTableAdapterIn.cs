@@ -73,15 +73,15 @@ namespace PelveTia.DataSetTableAdapters
         /// </summary>
         public SQLiteConnection OpenConnection()
         {
-            //-----接続文字列の代入
-            this.Connection.ConnectionString = this.DBConnectionString;
-
-            // An open connection is closed first, so Open always starts a new session that uses
-            // the connection string just assigned.
+            // An open connection is closed first, so the connection string can be assigned and
+            // Open always starts a new session that uses it.
             if (this.Connection.State == System.Data.ConnectionState.Open)
             {
                 this.Connection.Close();
             }
+
+            //-----接続文字列の代入
+            this.Connection.ConnectionString = this.DBConnectionString;
 
             this.Connection.Open();
             //-----オープン状態のコネクションを返す
@@ -210,6 +210,10 @@ namespace PelveTia.DataSetTableAdapters
             {
                 this.transactionStart();
             }
+            else
+            {
+                this.OpenConnection();
+            }
 
             try
             {
@@ -258,6 +262,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction == true)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
@@ -311,6 +319,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction == true)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
@@ -372,6 +384,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction == true)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             try
@@ -1149,6 +1165,10 @@ namespace PelveTia.DataSetTableAdapters
             if (this.AutoTransaction == true)
             {
                 this.transactionStart();
+            }
+            else
+            {
+                this.OpenConnection();
             }
 
             int iRet = 0;
