@@ -307,13 +307,14 @@ namespace PelveTia
 				var maxcartid = GetMaxCartID();
 				var maxtid = GetMaxTID();
 				var planfolder = new DirectoryInfo(Path.GetDirectoryName(_DBPath));
-				if (arrGUID.Length == 0)
+				var guids = arrGUID ?? new DirectoryInfo[0];
+				if (guids.Length == 0)
 				{
 					maximum = planfolder.GetFiles(CommonFile.Zip.NameWild, SearchOption.TopDirectoryOnly).Length;
 				}
 				else
 				{
-					maximum = arrGUID.Length;
+					maximum = guids.Length;
 				}
 				form.ProgressBar1.Maximum = maximum;
 				var localup = false;
@@ -345,8 +346,8 @@ namespace PelveTia
 					// Work is split into blocks of 200. For 450 folders: loopc = 3 and loopa = 50,
 					// giving blocks 0-199, 200-399 and 400-449. For exactly 400, the third block
 					// runs from 400 to 400 and is empty.
-					var loopc = arrGUID.Length / 200 + 1;    //200件づつ分割して処理する
-					var loopa = arrGUID.Length % 200;
+					var loopc = guids.Length / 200 + 1;    //200件づつ分割して処理する
+					var loopa = guids.Length % 200;
 					var consys = new ConcurrentStack<StackSystem>();
 					for (int block = 0; block < loopc; block++)
 					{
@@ -364,18 +365,18 @@ namespace PelveTia
 						// is not thread-safe.
 						Parallel.For(loop1, loop2, (jj, loopstate) =>
 						{
-							string guid = arrGUID[jj].Name;
+							string guid = guids[jj].Name;
 							if (guid.ToGuid() == Guid.Empty) return;
 							if (findguidrow.Where(fr => fr.Equals(guid, StringComparison.CurrentCultureIgnoreCase)).Count() > 0 && updateDat == null && !forcedCheck) return;
 
 							string systemxmlpath = string.Empty;
 							if (syslist != null && syslist.Count > 0)
 							{
-								systemxmlpath = syslist.Select(fr => Path.Combine(arrGUID[jj].FullName, fr)).Where(fr => File.Exists(fr)).FirstOrDefault();
+								systemxmlpath = syslist.Select(fr => Path.Combine(guids[jj].FullName, fr)).Where(fr => File.Exists(fr)).FirstOrDefault();
 							}
 							else
 							{
-								systemxmlpath = Path.Combine(arrGUID[jj].FullName, GALTENIXPath.SystemXML);
+								systemxmlpath = Path.Combine(guids[jj].FullName, GALTENIXPath.SystemXML);
 							}
 							cSystem systemdb = null;
 							bool preference = false;
@@ -406,7 +407,7 @@ namespace PelveTia
 								cSystemXml.Update(systemxmlpath, systemdb);
 							}
 
-							consys.Push(new StackSystem(arrGUID[jj], systemdb));
+							consys.Push(new StackSystem(guids[jj], systemdb));
 						});
 						// The stack order depends on thread timing. Sorting by ReSort and then
 						// VirtualPath makes the insert order, and so the CartIDs, repeatable.
@@ -519,7 +520,8 @@ namespace PelveTia
 											datarow.VirtualPath = getpath;
 										}
 										//プランファイルのリスト化
-										arrplan = new DirectoryInfo(Path.Combine(planfolder.FullName, bkn.SystemXML.GUID)).GetFiles("system.xml", SearchOption.AllDirectories)
+										var plandir = new DirectoryInfo(Path.Combine(planfolder.FullName, bkn.SystemXML.GUID));
+										arrplan = !plandir.Exists ? new FileInfo[0] : plandir.GetFiles("system.xml", SearchOption.AllDirectories)
 													.OrderBy(fr => fr.DirectoryName)
 													.ToArray();
 										using (var wkCart = new cCnWkCart(datarow))
@@ -611,7 +613,7 @@ namespace PelveTia
 													row.FilePath = row.FilePath.Substring(1, row.FilePath.Length - 1);
 												}
 												// Only the fifth comma-separated Ext1 field is
-												// checked, so Ext1 must have at least five fields.
+												// checked. Ext1 with fewer than five fields is kept.
 												// When it matches a listed value, the field is
 												// cleared and Update_ID changes, as the comments
 												// below describe.
@@ -628,7 +630,7 @@ namespace PelveTia
 													{
 														var cols = bkn.SystemXML.Ext1.Split(',');
 
-														if (cols[4].Equals("1708091427"))
+														if (cols.Length > 4 && cols[4].Equals("1708091427"))
 														{
 															// updateユーザーを変更することで、リポジトリ適用した際に行追加されるようにする
 															cols[4] = string.Empty;
@@ -644,9 +646,9 @@ namespace PelveTia
 												else
 												{
 													// Ext1は「,」区切りの項目を持つ想定
-													var cols = row.Ext1.Split(',');
+													var cols = (row.Ext1 ?? string.Empty).Split(',');
 
-													if (cols[4].Equals("1708091427") || cols[4].Equals("1708091428"))
+													if (cols.Length > 4 && (cols[4].Equals("1708091427") || cols[4].Equals("1708091428")))
 													{
 														// updateユーザーを変更することで、リポジトリ適用した際に行追加されるようにする
 														cols[4] = string.Empty;
@@ -850,7 +852,9 @@ namespace PelveTia
 								  Path.GetFileName(ent.FileName).Equals("syslayout.xml", StringComparison.OrdinalIgnoreCase))
 						).OrderByDescending(ent => ent.FileName);
 						var count = ents.Count();
-						using (var systemxml = ents.FirstOrDefault().OpenReader())
+						var first = ents.FirstOrDefault();
+						if (first == null) return null;
+						using (var systemxml = first.OpenReader())
 						{
 							XML = Selveno.Talraro.Common.XML.XML<cSystem>.XMLReaderSt(cSystemXml.XmlCheck(systemxml));
 						}
@@ -880,9 +884,8 @@ namespace PelveTia
 						Parallel.For(loop1, loop2, (jj, loopstate) =>
 						{
 							var systemdb = readZip(zips[jj].FullName);
-							if (systemdb.GUID.ToGuid() == Guid.Empty) return;
-
 							if (systemdb == null) return;
+							if (systemdb.GUID.ToGuid() == Guid.Empty) return;
 							if (topParent[systemdb.Kind] < 0) return;   //規格内に入っていない
 
 							// No folder is extracted here. DirXML is the path the product folder
@@ -978,7 +981,8 @@ namespace PelveTia
 											datarow.VirtualPath = getpath;
 										}
 										//プランファイルのリスト化
-										arrplan = new DirectoryInfo(Path.Combine(planfolder.FullName, bkn.SystemXML.GUID)).GetFiles("system.xml", SearchOption.AllDirectories)
+										var plandir = new DirectoryInfo(Path.Combine(planfolder.FullName, bkn.SystemXML.GUID));
+										arrplan = !plandir.Exists ? new FileInfo[0] : plandir.GetFiles("system.xml", SearchOption.AllDirectories)
 													.OrderBy(fr => fr.DirectoryName)
 													.ToArray();
 										using (var wkCart = new cCnWkCart(datarow))
