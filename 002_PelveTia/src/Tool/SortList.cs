@@ -390,12 +390,14 @@ namespace PelveTia.Tool
         #region 表示項目に対するListViewとの整合性処理
         private void UpdateLLVI()
         {
-            // g_LLVI is rebuilt from whatever rows the ListView currently holds, in display order.
+            // g_LLVI takes the rows the ListView currently holds, in display order; rows filtered
+            // out of the view keep their slots.
             List<System.Windows.Forms.ListViewItem> lvil = new List<System.Windows.Forms.ListViewItem>();
             //リストビューアイテムをリストビューから代入
-            foreach (System.Windows.Forms.ListViewItem _lvi in listView.Items)
+            int _vix = 0;
+            foreach (System.Windows.Forms.ListViewItem _lvi in g_LLVI)
             {
-                lvil.Add(_lvi);
+                lvil.Add(_lvi.ListView == listView ? listView.Items[_vix++] : _lvi);
             }
 
             // 代入
@@ -522,6 +524,14 @@ namespace PelveTia.Tool
             if (listView.Sorting != System.Windows.Forms.SortOrder.None)
             {
                 listView.Sorting = System.Windows.Forms.SortOrder.None;
+            }
+        }
+
+        private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -664,8 +674,8 @@ namespace PelveTia.Tool
             System.Data.EnumerableRowCollection<DataSet.wk_cartRow> all_sort = dbBase.wk_cartTableAdapter.GetChildListAll(this.ShareID, this.CartID)
                                                                                 .Where(data =>
             {
-                // Under this condition every child is counted, including the unset ones.
-                return data.Sort != GALTENIX.SqlConst.MaxSort || data.Sort != 0;
+                // Only children that carry a real sort value are counted.
+                return data.Sort != GALTENIX.SqlConst.MaxSort && data.Sort != 0;
             });
             // 不定な位置のソート値をもとめる
             if (all_sort.Count() > 0)
@@ -709,6 +719,7 @@ namespace PelveTia.Tool
         {
             // Sorts the full list, hidden rows included, then rebuilds the view through the filter
             // handler so the checkbox state is respected.
+            InitListMove();
             g_LLVI.Sort(lvi_sort);
             checkBox_CheckedChanged(sender, e);
         }
@@ -1190,6 +1201,7 @@ namespace PelveTia.Tool
             this.backgroundWorker.WorkerReportsProgress = true;
             this.backgroundWorker.WorkerSupportsCancellation = true;
             this.backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork);
+            this.backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
             // 
             // btnUpMost
             // 
