@@ -187,7 +187,7 @@ namespace PelveTia.Tool
                 {
                     ophund = selectsys;
                 }
-                else if (i == 0)
+                else if (i == 0 && !listView.CheckedItems.Cast<System.Windows.Forms.ListViewItem>().Any(c => Directory.GetParent(c.Tag.ToString()).Name == "_sys_galtenix"))
                 {
                     ophund = "_sys_galtenix";
                     guid = Guid.NewGuid().ToString();
@@ -261,7 +261,7 @@ namespace PelveTia.Tool
 
                 // The archive is first saved under the tool's own extension and moved to the
                 // common zip name only at the end. If a step fails, the final name is never
-                // created. File.Move throws if zipoutpath already exists.
+                // created. An existing file at zipoutpath is replaced.
                 zip.Save(zipoutpath_galtenix);
 
 
@@ -269,7 +269,7 @@ namespace PelveTia.Tool
                 {
                     cSystem system = null;
                     //エントリ取得
-                    foreach (var ent in zip.Entries.Where(ent => ent.FileName.Contains(valuePairs[i].Value) && (Path.GetFileName(ent.FileName).Equals("system.xml", StringComparison.OrdinalIgnoreCase) || Path.GetFileName(ent.FileName).Equals("usersystem.xml", StringComparison.OrdinalIgnoreCase))).OrderByDescending(ent => ent.FileName))
+                    foreach (var ent in zip.Entries.Where(ent => ent.FileName.Contains("/" + valuePairs[i].Value + "/") && (Path.GetFileName(ent.FileName).Equals("system.xml", StringComparison.OrdinalIgnoreCase) || Path.GetFileName(ent.FileName).Equals("usersystem.xml", StringComparison.OrdinalIgnoreCase))).OrderByDescending(ent => ent.FileName))
                     {
                         #region 業務xml file guid書き換え
                         using (var memStm = new System.IO.MemoryStream())
@@ -306,6 +306,7 @@ namespace PelveTia.Tool
                     }
                 }
                 //ファイル名変更
+                if (File.Exists(zipoutpath)) File.Delete(zipoutpath);
                 File.Move(zipoutpath_galtenix, zipoutpath);
 
 
