@@ -622,6 +622,14 @@ namespace PelveTia.Tool
 							vpath = Path.Combine(dir, dname);
 						}
 
+						if ((ZipImportList.Decomp)datarow[7] == Decomp.None ||
+							(ZipImportList.Decomp)datarow[7] == Decomp.Bad)
+						{
+							compstate = "×";
+							action();
+							continue;
+						}
+
                         // datarow[7] is the SelDecomp value. Any choice except Overwrite gets a
                         // free name from CheckName. Overwrite instead takes the GUID of the row
                         // already at that path, so the files land in that row's folder.
@@ -1160,7 +1168,7 @@ namespace PelveTia.Tool
 							}
 							catch(ZipException) { /* ZIPファイル読み込みエラー */	}
 
-							Func<DataSet.wk_cartRow, bool> GUICheck = (cartrow) => cartrow.GUID.Equals(adddata.BknSystem.GUID, StringComparison.OrdinalIgnoreCase);
+							Func<DataSet.wk_cartRow, bool> GUICheck = (cartrow) => String.Equals(cartrow.GUID, adddata.BknSystem.GUID, StringComparison.OrdinalIgnoreCase);
 							Func<DataSet.wk_cartRow, bool> VPathCheck = (cartrow) => cartrow.VirtualPath.Equals(adddata.BknSystem.VirtualPath, StringComparison.OrdinalIgnoreCase);
 
                             DataSet.wk_cartRow[] dataexist = null;
