@@ -150,7 +150,7 @@ namespace brimeLin
 					XmlSerializer serializer =
 						new XmlSerializer( typeof( RssCnf ));
 
-					using ( FileStream   fs = new FileStream( strSavePath, FileMode.Open ))
+					using ( FileStream   fs = new FileStream( strSavePath, FileMode.Open, FileAccess.Read ))
 					{
 						rc = ( RssCnf ) serializer.Deserialize( fs );
 						fs.Close();
