@@ -374,6 +374,7 @@ namespace brimeLin
                 // GetValues returns null when there is no Location header, meaning the response
                 // body is the feed itself.
                 var newUri = response.Headers.GetValues("Location");
+                if (newUri != null) response.Close();
 
                 //変わってないよ
                 if(newUri == null)
@@ -831,7 +832,7 @@ namespace brimeLin
             client.DefaultRequestHeaders.Add("Accept-Language", "ja-JP");
             
 
-            client.Timeout = TimeSpan.FromSeconds(10);
+            if (client.Timeout != TimeSpan.FromSeconds(10)) client.Timeout = TimeSpan.FromSeconds(10);
             // Basic auth uses the UserName and the Password property, encoded in UTF-8.
             Req.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes($"{UserName}:{Password}")));
             return Req;
@@ -876,6 +877,7 @@ namespace brimeLin
             await client.SendAsync(CreateConnectionRequest(loginurl));
             
             Stream Stream=await DownloadFileAsync(url);
+            if (Stream == null) return;
 
             //Stream→ファイル書き出し
             using (FileStream FS = System.IO.File.Create(@"D:\webdownload\rss.xml"))
