@@ -81,7 +81,7 @@ namespace Selveno.Talraro.Common.Constant
                 // XmlSerializerオブジェクトを作成
                 XmlSerializer serializer = new XmlSerializer(typeof(IHW_Config));
                 // ファイル保存場所
-                using (System.IO.FileStream fs = new System.IO.FileStream(strSavePath, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(strSavePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
                     // XMLファイルを読み込み、逆シリアル化する
                     ret = (IHW_Config)serializer.Deserialize(fs);
