@@ -97,8 +97,13 @@ namespace Selveno.Talraro.Common.CustomControl
                 textBackground.X += 6;
                 textBackground.Width = textSize.Width + 2;
                 textBackground.Height = textSize.Height;
-                gra.FillRectangle(new SolidBrush(this.BackColor), textBackground);
-                gra.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textBackground);
+                using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                using (SolidBrush foreBrush = new SolidBrush(this.ForeColor))
+                {
+                    gra.FillRectangle(backBrush, textBackground);
+                    gra.DrawString(this.Text, this.Font, foreBrush, textBackground);
+                }
+                gra.Dispose();
             }
         }
     }
