@@ -61,10 +61,12 @@ namespace Selveno.Talraro.Common.CustomControl
             if (m.Msg == WM_PAINT)
             {
                 //描き終わった画面にWindowsAPIで書くからちらつく。
-                Graphics gra = Graphics.FromHwnd(this.Handle);
-                // The rectangle spans the full control, so the border traces the outer edge.
-                Rectangle r = new Rectangle(0, 0, this.Width, this.Height);
-                ControlPaint.DrawBorder(gra, r, _borderColor, _borderStyle);
+                using (Graphics gra = Graphics.FromHwnd(this.Handle))
+                {
+                    // The rectangle spans the full control, so the border traces the outer edge.
+                    Rectangle r = new Rectangle(0, 0, this.Width, this.Height);
+                    ControlPaint.DrawBorder(gra, r, _borderColor, _borderStyle);
+                }
             }
         }
     }
