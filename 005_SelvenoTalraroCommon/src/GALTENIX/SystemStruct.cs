@@ -14,10 +14,9 @@ namespace Selveno.Talraro.Common.GALTENIX
     public class SystemStruct : CustomLabel
     {
         /// <summary>
-        /// Passing null leaves Root null. Path.Combine then throws ArgumentNullException on the
-        /// next GetFullPath call.
+        /// Passes the current Root, so the shared Root stays as it is.
         /// </summary>
-        public SystemStruct() : this(null)
+        public SystemStruct() : this(Root)
         {
 
         }
