@@ -36,6 +36,7 @@ namespace Selveno.Talraro.Common.IO
             if (string.IsNullOrEmpty(path))
             {
                 rootDir = GetDefaultDir();
+                Directory.CreateDirectory(rootDir);
             }
             else
             {
