@@ -77,15 +77,15 @@ namespace Selveno.Talraro.Common.Mitumori
         /// <summary> CURRENT_USER\software\VB and VBA Program Settings\VST7\standard  </summary>
         public static string Mit_CU_ContentsCD
         {
-            // Path.Combine joins with the Windows directory separator, so the second argument
-            // becomes "VST7\standard", the same backslash form the registry uses; every path built
+            // Path.Combine joins with the Windows directory separator, so the key path
+            // ends in "\VST7", the same backslash form the registry uses; every path built
             // in this class relies on that. The lookup starts at the shared root
             // Mit_CurrentUserKey ("software\VB and VBA Program Settings") rather than under a
             // module subkey or the CCadIni company and product key, so its result does not depend
             // on CCadIni.CompanyName, CCadIni.ProductName or the stored Company and Product
             // values. Like the other getters here, nothing is cached: each access reads the
             // registry again, so a value written while the program runs is seen on the next read.
-            get { return ExRegistry.CurrentUserGetValue(Mit_CurrentUserKey, Path.Combine("VST7", "standard")); }
+            get { return ExRegistry.CurrentUserGetValue(Path.Combine(Mit_CurrentUserKey, "VST7"), "standard"); }
         }
 
     }
