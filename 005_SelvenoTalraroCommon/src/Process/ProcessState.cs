@@ -58,7 +58,11 @@ namespace Selveno.Talraro.Common.Process
             }
             if (waitforExit)
             {
-                p.WaitForExit();
+                try
+                {
+                    p.WaitForExit();
+                }
+                catch (InvalidOperationException) { }
             }
             try
             {
@@ -269,7 +273,17 @@ namespace Selveno.Talraro.Common.Process
         {
             // With waitforExit set, StartProcess already blocks until the process ends. The loop
             // below then polls WMI by id until that id is gone.
-            int procesid = StartProcess(owner, exepath, ownerHide, commandInput, true);
+            int procesid = 0;
+            try
+            {
+                procesid = StartProcess(owner, exepath, ownerHide, commandInput, true);
+            }
+            catch
+            {
+                System.Windows.Forms.Form hidden = castOwner(owner);
+                if (hidden != null) { hidden.Show(); }
+                throw;
+            }
 
 
             //ループして動き終わってから終了する
