@@ -128,7 +128,7 @@ namespace Selveno.Talraro.Common.SS2
             Microsoft.Win32.RegistryKey setKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key);
             if (setKey != null)
             {
-                non_data = (int)setKey.GetValue(subkey); ;
+                non_data = (int)setKey.GetValue(subkey, 0); ;
             }
 
             return non_data;
@@ -144,7 +144,7 @@ namespace Selveno.Talraro.Common.SS2
         private void SetCURegValue(string key, string subkey, string value,
             Microsoft.Win32.RegistryValueKind kind = Microsoft.Win32.RegistryValueKind.String)
         {
-            Microsoft.Win32.RegistryKey setKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key, true);
+            Microsoft.Win32.RegistryKey setKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(key);
             setKey.SetValue(subkey, value, kind);
             setKey.Close();
         }
@@ -160,7 +160,7 @@ namespace Selveno.Talraro.Common.SS2
         private void SetCURegDWORD(string key, string subkey, int value,
             Microsoft.Win32.RegistryValueKind kind = Microsoft.Win32.RegistryValueKind.DWord)
         {
-            Microsoft.Win32.RegistryKey setKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key, true);
+            Microsoft.Win32.RegistryKey setKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(key);
             setKey.SetValue(subkey, value, kind);
             setKey.Close();
         }
