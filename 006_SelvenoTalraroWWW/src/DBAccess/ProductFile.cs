@@ -349,7 +349,7 @@ namespace Selveno.Talraro.WWW.DBAccess
 					// Only entries in the web list whose equality does not match a saved list
 					// entry count as new. A non-empty difference triggers the list download and
 					// the CSV merge.
-					bool chkVer0 = (DataList != null && !retry ? VER0List.Except(DataList.ListFiles) : null).Count() == 0;
+					bool chkVer0 = DataList != null && !retry && VER0List.Except(DataList.ListFiles).Count() == 0;
 					if (!chkVer0)
 					{
 						await GetDownLoadVER0();
@@ -371,7 +371,7 @@ namespace Selveno.Talraro.WWW.DBAccess
 				if (GetVER12())
 				{
 					//差集合
-					bool chkdl = (DataList != null && !retry ? VER12List.Except(DataList.EntryFiles) : null).Count() == 0;
+					bool chkdl = DataList != null && !retry && VER12List.Except(DataList.EntryFiles).Count() == 0;
 					if (!chkdl)
 					{
 						IEnumerable<EntryFile> files = VER12List.Except(DataList.EntryFiles);
@@ -397,9 +397,9 @@ namespace Selveno.Talraro.WWW.DBAccess
 						}
 					}
 				}
-				// Saved entries that no longer appear in the web list are dropped. The saved list
-				// therefore ends up holding only names that are currently published.
-				List<EntryFile> entries = DataList.EntryFiles.Except(VER12List).ToList();
+				// Saved entries that no longer appear in the web list are dropped, when that list
+				// could be obtained. The saved list then holds only names that are currently published.
+				List<EntryFile> entries = VER12List.Count > 0 ? DataList.EntryFiles.Except(VER12List).ToList() : new List<EntryFile>();
 				for (int ii = 0; ii < entries.Count; ii++)
 				{
 					DataList.EntryFiles.Remove( entries[ii] );
