@@ -102,13 +102,16 @@ namespace UpdFlsDeCmp
 		/// <returns></returns>
 		private bool bSkipLine(string s)
 		{
-			// Skips blank lines, comments starting with ";", and paths with ".\", "..", or ":".
-			// This keeps deletion inside the install folder: "..\x" or "C:\x" are never joined
+			// Skips blank lines, comments starting with ";", paths starting with "\" or "/", and
+			// paths with ".\", "..", or ":".
+			// This keeps deletion inside the install folder: "..\x", "\x" or "C:\x" are never joined
 			// onto it. A line that is only spaces is caught by the blank check before Substring
 			// runs.
 			if ((s.Trim() != "") &&
 				(s.IndexOf(".\\") <= -1) &&
 				(s.Substring(0, 1) != ";") &&
+				(s.Substring(0, 1) != "\\") &&
+				(s.Substring(0, 1) != "/") &&
 				(s.IndexOf("..") < 0) &&
 				(s.IndexOf(":") <= -1))
 			{
