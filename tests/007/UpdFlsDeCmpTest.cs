@@ -24,7 +24,8 @@ namespace Tests.P007
             File.WriteAllText(Path.Combine(install, "old.dll"), "old");
             File.WriteAllText(Path.Combine(install, "olddir", "x.txt"), "x");
             File.WriteAllText(Path.Combine(install, "keep.txt"), "keep");
-            File.WriteAllText(Path.Combine(root, "DeleteFiles.txt"), "; 削除リスト\r\nold.dll\r\nolddir\r\n", sjis);
+            File.WriteAllText(Path.Combine(root, "outside.txt"), "out");
+            File.WriteAllText(Path.Combine(root, "DeleteFiles.txt"), "; 削除リスト\r\nold.dll\r\nolddir\r\n" + Path.Combine(root, "outside.txt") + "\r\n", sjis);
             using (var zip = new ZipFile { AlternateEncoding = sjis, AlternateEncodingUsage = ZipOption.Always })
             {
                 zip.AddEntry("readme.txt", "new");
@@ -59,6 +60,7 @@ namespace Tests.P007
             Assert.False(File.Exists(Path.Combine(install, "old.dll")));
             Assert.False(Directory.Exists(Path.Combine(install, "olddir")));
             Assert.True(File.Exists(Path.Combine(install, "keep.txt")));
+            Assert.True(File.Exists(Path.Combine(root, "outside.txt")));
             Directory.Delete(root, true);
         }
 
