@@ -133,6 +133,17 @@ namespace Tests.P006
             Assert.Equal(("pack_a.spz", "DATASTATION_VER1/pack_a.spz", FileAcquisition.Update), (entry.NAME, entry.ID, entry.Acquisition));
         }
 
+        [Fact] // W1: when the web lists cannot be had, the saved list is kept
+        public void SavedPackagesAreKeptWhenTheWebListIsEmpty()
+        {
+            Directory.CreateDirectory(Temp.Roaming);
+            XML<Settings>.XMLWriteSt(Temp.DATASTATION2, new Settings { CheckDate = DateTime.Today.AddDays(-1),
+                EntryFiles = { new EntryFile { NAME = "pack_a.spz", ID = "old", Acquisition = FileAcquisition.Latest } } });
+            using (StartServer(NewDir()))
+                new ProductFile().WebDataUpdateAsync(false).Wait();
+            Assert.Equal("pack_a.spz", Assert.Single(XML<Settings>.XMLReaderSt(Temp.DATASTATION2).EntryFiles).NAME);
+        }
+
         [Fact] // W2, from the parts of the drawing on (GmKF.dll can't be had here: README)
         public void PartsDialogFetchesTheMissingAndMarkedPartsBesideTheContentsDb()
         {
