@@ -33,6 +33,11 @@ namespace Tests.P001
             Assert.Equal(0, read.Sort);                                                    // MaxSort is stored as 0
             Assert.Equal(SqlConst.MaxSort, read.ReSort);
             Assert.Equal("2024-05-06 07:08:09", read.UpdateTime);
+
+            using (new FileStream(xml, FileMode.Open, FileAccess.Read, FileShare.Read))   // another reader holds it
+                Assert.Equal("plan A", cSystemXml.ReadXML(xml, false, false).DisplayName);
+            File.Delete(xml);   // only the user copy is left
+            Assert.Equal("renamed", cSystemXml.ReadXMLSystemPreference(xml, out _).DisplayName);
         }
 
         // An empty Parent element reads as 1 instead of failing the int parse.
