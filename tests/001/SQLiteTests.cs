@@ -43,11 +43,16 @@ namespace Tests.P001
             adp.TransactionCommit();
 
             var names = new List<string>();
-            using (var reader = adp.ExecuteDataReader("SELECT * FROM wk_cart ORDER BY DisplayName COLLATE \"Logical_COLLATE\""))
+            using (var reader = adp.ExecuteDataReader("SELECT wk_cart.*, 1 AS Depth FROM wk_cart ORDER BY DisplayName COLLATE \"Logical_COLLATE\""))
             {
                 while (reader.Read()) names.Add(new cCnWkCart(adp, reader).CartPlan.DisplayName);
             }
             Assert.Equal(new[] { "item2", "item10" }, names);
+            using (var reader = adp.ExecuteDataReader("SELECT NULL AS UpdateTime"))
+            {
+                reader.Read();
+                Assert.Equal(default(DateTime), new cCnWkCart(adp, reader).CartPlan.UpdateTime);
+            }
             Assert.True(adp.UsefulDb(new[] { "wk_cart" }));   // also disconnects
 
             new SqliteAddIndex().AddIndex(db);
