@@ -32,6 +32,7 @@ namespace Tests.P001
             Assert.Equal(102, key);
             Assert.Contains("501,favo," + favo + ",0,3,0", list.ToStringCollections.Cast<string>());
             Assert.Equal(DBsetting.SetInfoStatusError.Normal, DBsetting.SetInfoStatus(list.Data[101]));
+            Assert.Equal(0, GaltenixResources2.KindToIndex(GaltenixResources2.IndexToKind(0)));
         }
     }
 }
