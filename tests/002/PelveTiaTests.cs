@@ -58,7 +58,8 @@ namespace Tests.P002
         }
 
         // P1: the rebuild adds the items of the GUID folders beside the DB, with their folders; a folder whose
-        // name is not a GUID, and a favourite whose system.xml names another GUID, are left out.
+        // name is not a GUID, and a favourite whose system.xml names another GUID, are left out. Rebuilt again with a
+        // list file, the item it names is updated.
         [Fact]
         public void P1_RebuildFromItemFolders()
         {
@@ -79,6 +80,10 @@ namespace Tests.P002
             var items = db.wk_item_dlTableAdapter.GetData();
             Assert.Equal(new[] { G1, G2 }, items.Select(r => r.GUID).OrderBy(g => g));
             Assert.Equal(G1 + "\\_sys_galtenix\\plan.cdb", items.Single(r => r.GUID == G1).FilePath);
+
+            string list = Path.Combine(dir, "update.txt");
+            File.WriteAllText(list, G1 + "\r\n");
+            Assert.Equal(1, ProgressDialog.ShowDialog(null, db.DBPath, "tester", 5, false, new FileInfo(list), null));
         }
 
         // P2: each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
@@ -141,8 +146,32 @@ namespace Tests.P002
             Assert.Equal(new[] { 0L, 0L, 1L }, rows.Select(r => r.VisibleFlg));
         }
 
+        // P3: with hidden rows filtered out, moving a row to the top keeps the hidden row in the order saved.
+        [Fact]
+        public void P3_SortWithHiddenFilteredKeepsHiddenRow()
+        {
+            var db = Db(Path.Combine(Dir("p3h"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
+                (2, 1, 5, 0, "A", null, 1, 0), (3, 1, 5, 110, "B", G1, 2, 1), (4, 1, 5, 110, "C", G2, 3, 0));
+            using (Drive((f => f is SortList, f =>
+            {
+                var hide = (CheckBox)f.Controls.Find("checkBox", true)[0];
+                hide.Checked = true;
+                ((ListView)f.Controls.Find("listView", true)[0]).Items[1].Selected = true;
+                Click(f, "btnUpMost");
+                hide.Checked = false;
+                Click(f, "btnOk");
+            })))
+            {
+                Assert.Equal(1, SortList.ShowDialog(db.DBPath, 0, 1));
+            }
+            var rows = db.wk_cartTableAdapter.GetChildListAll(0, 1).OrderBy(r => r.Sort).ToArray();
+            Assert.Equal(new[] { "C", "B", "A" }, rows.Select(r => r.DisplayName));
+            Assert.Equal(new[] { 0L, 1L, 0L }, rows.Select(r => r.VisibleFlg));
+        }
+
         // P4: OK writes the checked systems of the item, with the item's GUID folder at the top and the second
-        // system renamed _sys_galtenix_01, into the folder chosen.
+        // system renamed _sys_galtenix_01, into the folder chosen. Listed after another system, the main one keeps
+        // _sys_galtenix (the other becomes _sys_galtenix_00); a second export there replaces the archive.
         [Fact]
         public void P4_ExportItemToArchive()
         {
@@ -156,23 +185,31 @@ namespace Tests.P002
 
             var node = new BaseTreeView.BaseTreeNode();
             using (var cn = new cCnWkCart(db.wk_cartTableAdapter.GetCartID(0, 2)[0])) node.NodeValue = cn.CartPlan;
-            using var form = new ZipExportList(new ImageList(), new ImageList(), node, db) { target = new DirectoryInfo(Path.Combine(dir, G1)) };
-            foreach (var item in db.wk_item_dlTableAdapter.GetGUID(G1).OrderBy(r => r.TID))
+            string[] Export(bool mainFirst)
             {
-                var li = new BaseListViewItem { Checked = true, Tag = new FileInfo(Path.Combine(dir, item.FilePath)) };
-                li.SubItems.AddRange(new[] { "", "", item.TID.ToString() });
-                form.listView.Items.Add(li);
+                using var form = new ZipExportList(new ImageList(), new ImageList(), node, db) { target = new DirectoryInfo(Path.Combine(dir, G1)) };
+                foreach (var item in db.wk_item_dlTableAdapter.GetGUID(G1).OrderBy(r => r.TID))
+                {
+                    var li = new BaseListViewItem { Checked = true, Tag = new FileInfo(Path.Combine(dir, item.FilePath)) };
+                    li.SubItems.AddRange(new[] { "", "", (mainFirst ? item.TID : 3 - item.TID).ToString() });
+                    form.listView.Items.Add(li);
+                }
+                using (Drive((f => f is ZipExportList, f => { try { Click(f, "btnOk"); } finally { f.Close(); } }),
+                             (f => !(f is ZipExportList), f => Buttons(f).First(b => b.Text == "OK").PerformClick())))
+                {
+                    form.ShowDialog();
+                }
+                string zip = Directory.GetFiles(output).Single();
+                Assert.Equal("Villa_" + G1 + ".zip", Path.GetFileName(zip));
+                using var archive = Ionic.Zip.ZipFile.Read(zip);
+                return archive.EntryFileNames.ToArray();
             }
-            using (Drive((f => f is ZipExportList, f => Click(f, "btnOk")),
-                         (f => !(f is ZipExportList), f => Buttons(f).First(b => b.Text == "OK").PerformClick())))
-            {
-                form.ShowDialog();
-            }
-            string zip = Directory.GetFiles(output).Single();
-            Assert.Equal("Villa_" + G1 + ".zip", Path.GetFileName(zip));
-            using var archive = Ionic.Zip.ZipFile.Read(zip);
-            Assert.Contains(G1 + "/_sys_galtenix_01/b.apd", archive.EntryFileNames);
-            Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", archive.EntryFileNames);
+            var first = Export(true);
+            Assert.Contains(G1 + "/_sys_galtenix_01/b.apd", first);
+            Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", first);
+            var again = Export(false);
+            Assert.Contains(G1 + "/_sys_galtenix_00/b.apd", again);
+            Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", again);
         }
 
         // P5: OK imports the archive's favourite into the favourites DB of the list (new DBs, no items yet): its
@@ -203,6 +240,25 @@ namespace Tests.P002
             Assert.Equal(lamp.CartID, favo.wk_item_dlTableAdapter.GetGUID(G1).Single().Parent);
             Assert.True(File.Exists(Path.Combine(dir, G1, "_sys_galtenix", "plan.cdb")));
         }
+        // P5: a plan whose path already holds two plans with other GUIDs is not imported.
+        [Fact]
+        public void P5_ImportSkipsPlanOnDoubledPath()
+        {
+            string src = Dir("p5d"), g3 = "AAAAAAAA-0000-0000-0000-000000000003", zip = Path.Combine(src, "P1.zip");
+            var planDb = Db(Path.Combine(Dir("p5dplan"), "plan.db"), (1, -1, 1, 1, "root", null, 0, 0),
+                (2, 1, 1, 106, "P1", G1, 1, 0), (3, 1, 1, 106, "P1", G2, 2, 0));
+            SystemXml(src, g3, 1, "P1", 1);
+            using (var z = new Ionic.Zip.ZipFile()) { z.AddDirectory(Path.Combine(src, g3), g3); z.Save(zip); }
+            Directory.CreateDirectory(Path.Combine(GALTENIXPath.SettingApplicationData.FullName, "explorer"));
+            var dbs = new DBBase[GaltenixResources2.KindToIndex(GaltenixResources2.IndexKindMax)];
+            dbs[1] = planDb;
+            using (Drive((f => f is ZipImportList, f => Click(f, "button1")), (f => !(f is ZipImportList), f => f.Close()), (f => f is ZipImportList, f => f.Close())))
+            {
+                ZipImportList.ShowDialog(null, new[] { zip }, new BaseTreeView.BaseTreeNode(), dbs, null, false);
+            }
+            Assert.Equal(new[] { "P1", "P1" }, planDb.wk_cartTableAdapter.GetData().Where(r => r.Parent == 1).Select(r => r.DisplayName));
+        }
+
         // A name already taken under the same folder gets the first free "(n)"; a long name is cut so that the
         // name with its suffix stays within 60 characters, cut further when it is taken at 60 (the rebuild and the
         // import name items this way).
