@@ -37,6 +37,8 @@ namespace Tests.P005
             var root = NewDir();
             new SystemStruct(root);
             Assert.Equal(Path.Combine(root, "master", "icon", "OverLay", "IconOverLay.clk"), SystemStruct.GetFullPath(SystemStruct.EN.fIconOverLay));
+            new SystemStruct();
+            Assert.Equal(root, SystemStruct.Root);
 
             var guid = Guid.NewGuid();
             Directory.CreateDirectory(Path.Combine(root, guid.ToString(), "_sys_galtenix"));
