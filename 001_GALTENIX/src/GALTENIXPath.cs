@@ -983,7 +983,7 @@ namespace GALTENIX
                 // the cached Exists state.
                 Func<SetInfoStatusError> disconectFU = () =>
                 {
-                    SetInfoStatusError raccount = SetInfoStatusError.Normal;
+                    SetInfoStatusError status = SetInfoStatusError.Normal;
                     try
                     {
                         //このフォルダーでインターネット属性を持っているかを確認できる。
@@ -996,15 +996,15 @@ namespace GALTENIX
                     {
                         LogManager.Current.Log.AppendLine(exc.Source);
                         LogManager.Current.Log.AppendLine(exc.Message);
-                        raccount = SetInfoStatusError.IOException;
+                        status = SetInfoStatusError.IOException;
                     }
                     catch (UnauthorizedAccessException exc)
                     {
                         LogManager.Current.Log.AppendLine(exc.Source);
                         LogManager.Current.Log.AppendLine(exc.Message);
-                        raccount = SetInfoStatusError.UnAccessException;
+                        status = SetInfoStatusError.UnAccessException;
                     }
-                    return raccount;
+                    return status;
                 };
 
                 // A known drive type skips the ping and goes straight to the folder touch.

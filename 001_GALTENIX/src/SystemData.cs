@@ -594,13 +594,13 @@ namespace GALTENIX {
         public static string GetOpneGLData(string moto = "") {
 
             // Returns moto unchanged when the CStart ini file does not exist.
-            string rColor = moto;
+            string ret = moto;
             if (GALTENIXPath.CStartIni.Exists) {
                 GALTENIX.Config.CStart tmpCStart = new GALTENIX.Config.CStart();
                 tmpCStart.LoadData();
-                rColor = tmpCStart.GetOpneGL();
+                ret = tmpCStart.GetOpneGL();
             }
-            return rColor;
+            return ret;
         }
         public static string Serial {
 

@@ -108,9 +108,9 @@ namespace PelveTia
 			{
 				using (DataSet.wk_item_dlDataTable wk_item_dlDataTable = dbBase.wk_item_dlTableAdapter.GetData())
 				{
-					int num = PelveTia.Data.WkCart.GetTopCartID(table_cart, (int)SystemStruct.SMC.DirFavor);
-					int num2 = PelveTia.Data.WkCart.GetMaxCartID(table_cart);
-					int num3 = PelveTia.Data.WkItem.GetMaxTID(wk_item_dlDataTable);
+					int topCartID = PelveTia.Data.WkCart.GetTopCartID(table_cart, (int)SystemStruct.SMC.DirFavor);
+					int maxCartID = PelveTia.Data.WkCart.GetMaxCartID(table_cart);
+					int maxTID = PelveTia.Data.WkItem.GetMaxTID(wk_item_dlDataTable);
 					FileInfo[] files = DirComponent.GetFiles(CommonFile.Ini.NameWild, SearchOption.AllDirectories);
 					// The bar's maximum is the number of files found, including those skipped
 					// later, so the bar may not reach its end.
@@ -126,7 +126,7 @@ namespace PelveTia
 							{
 								break;
 							}
-							Action o = delegate ()
+							Action countProgress = delegate ()
 							{
 								value++;
 								recCount = value;
@@ -152,26 +152,26 @@ namespace PelveTia
 									// table before it is used to name the working folder.
 									tempguid = PelveTia.Data.WkCart.CheckGUID(table_cart, Guid.NewGuid());
 									GALTENIX.PathStruct work = new GALTENIX.PathStruct(DirFavorite, tempguid, plan.Name, null);
-									string source = IniFile.GetString("header", "TYPE", "", plan.FullName);
-									FileInfo source2 = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention(source)));
-									FileInfo fileInfo = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention("@.bmp")));
+									string dataFileType = IniFile.GetString("header", "TYPE", "", plan.FullName);
+									FileInfo dataFile = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention(dataFileType)));
+									FileInfo bitmapFile = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention("@.bmp")));
 									// The "@.bmp" thumbnail is preferred. ".bmp" is tried only
 									// when the plan and its data file exist but "@.bmp" does not.
-									if (plan.Exists && source2.Exists && !fileInfo.Exists)
+									if (plan.Exists && dataFile.Exists && !bitmapFile.Exists)
 									{
-										fileInfo = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention(".bmp")));
+										bitmapFile = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention(".bmp")));
 									}
 									// All three files must exist, or nothing is written for this
 									// entry. Progress is still counted below either way.
-									if (plan.Exists && source2.Exists && fileInfo.Exists)
+									if (plan.Exists && dataFile.Exists && bitmapFile.Exists)
 									{
 										work.SystemGaltenix.Create();
 										plan.CopyTo(work.PlanFile.FullName, true);
 										// Unlike the plan copy, this copy has no overwrite flag,
 										// so an existing data file in the target folder makes it
 										// throw.
-										source2.CopyTo(Path.Combine(work.SystemGaltenix.FullName, source2.Name));
-										Trans.ConverTo(fileInfo.FullName, work.ThumbnailFile.FullName, ImageFormat.Jpeg);
+										dataFile.CopyTo(Path.Combine(work.SystemGaltenix.FullName, dataFile.Name));
+										Trans.ConverTo(bitmapFile.FullName, work.ThumbnailFile.FullName, ImageFormat.Jpeg);
 										GALTENIX.SystemXml.cSystem s = new GALTENIX.SystemXml.cSystem();
 										s.Update_ID = NowUser;
 										s.UpdateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -190,7 +190,7 @@ namespace PelveTia
 									// The count is raised only for entries not already recorded. A
 									// dialog whose count stops short of the maximum has skipped
 									// entries.
-									o();
+									countProgress();
 								}
 							}
 						}

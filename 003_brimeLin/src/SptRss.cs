@@ -188,31 +188,31 @@ namespace brimeLin
             // turned off are dropped, but only in Mode 0 with a SptRss passed in.
             void oldrss(SyndicationFeed feed)
             {
-                foreach (SyndicationItem uri in feed.Items)
+                foreach (SyndicationItem item in feed.Items)
                 {
-                    RssDetail vs = new RssDetail();
-                    vs.Date = uri.PublishDate.ToString("yyyy年MM月dd日");
-                    vs.DateTime = uri.PublishDate.DateTime;
-                    vs.Title = uri.Title?.Text;
-                    vs.Description = uri.Summary?.Text ?? "";
+                    RssDetail detail = new RssDetail();
+                    detail.Date = item.PublishDate.ToString("yyyy年MM月dd日");
+                    detail.DateTime = item.PublishDate.DateTime;
+                    detail.Title = item.Title?.Text;
+                    detail.Description = item.Summary?.Text ?? "";
 
-                    if (uri.Links.Count > 0)
+                    if (item.Links.Count > 0)
                     {
-                        if (uri.Links[0].Uri.ToString() == "" ||
+                        if (item.Links[0].Uri.ToString() == "" ||
                             (Mode == 0 && sr != null && (
-                                (!sr.m_bFusezu && uri.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategoryFusezu) >= 0) ||
-                                (!sr.m_bAnotopen && uri.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategoryAnotopen) >= 0) ||
-                                (!sr.m_bSeizu && uri.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategorySeizu) >= 0)
+                                (!sr.m_bFusezu && item.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategoryFusezu) >= 0) ||
+                                (!sr.m_bAnotopen && item.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategoryAnotopen) >= 0) ||
+                                (!sr.m_bSeizu && item.Links[0].Uri.AbsoluteUri.IndexOf(sr.m_rc.CategorySeizu) >= 0)
                                 )
                             )) { continue; }
-                        string strS = uri.Links[0].Uri.GetLeftPart(UriPartial.Authority);
-                        vs.Link = uri.Links[0].Uri.AbsoluteUri.Substring(strS.Length);
+                        string authority = item.Links[0].Uri.GetLeftPart(UriPartial.Authority);
+                        detail.Link = item.Links[0].Uri.AbsoluteUri.Substring(authority.Length);
                     }
 
-                    vs.Category = uri.Categories[0].Name;
-                    vs.ContentsName = strContentsName;
+                    detail.Category = item.Categories[0].Name;
+                    detail.ContentsName = strContentsName;
 
-                    m_lstRssDetail.Add(vs);
+                    m_lstRssDetail.Add(detail);
                 }
             }
 
@@ -220,24 +220,24 @@ namespace brimeLin
             // doubles as the contents name.
             void newrss(SyndicationFeed feed)
             {
-                foreach (SyndicationItem uri in feed.Items)
+                foreach (SyndicationItem item in feed.Items)
                 {
-                    RssDetail vs = new RssDetail();
-                    vs.Date = uri.PublishDate.ToString("yyyy年MM月dd日");
-                    vs.DateTime = uri.PublishDate.DateTime;
-                    vs.Title = uri.Title?.Text;
-                    vs.Description = uri.Summary?.Text ?? "";
-                    if (uri.Links.Count > 0)
+                    RssDetail detail = new RssDetail();
+                    detail.Date = item.PublishDate.ToString("yyyy年MM月dd日");
+                    detail.DateTime = item.PublishDate.DateTime;
+                    detail.Title = item.Title?.Text;
+                    detail.Description = item.Summary?.Text ?? "";
+                    if (item.Links.Count > 0)
                     {
 
-                        if (uri.Links[0].Uri.ToString() == "") { continue; }
-                        string strS = uri.Links[0].Uri.GetLeftPart(UriPartial.Authority);
-                        vs.Link = uri.Links[0].Uri.AbsoluteUri.Substring(strS.Length);
+                        if (item.Links[0].Uri.ToString() == "") { continue; }
+                        string authority = item.Links[0].Uri.GetLeftPart(UriPartial.Authority);
+                        detail.Link = item.Links[0].Uri.AbsoluteUri.Substring(authority.Length);
                     }
 
-                    vs.Category = uri.Categories[0].Name;
-                    vs.ContentsName = uri.Categories[0].Name;
-                    m_lstRssDetail.Add(vs);
+                    detail.Category = item.Categories[0].Name;
+                    detail.ContentsName = item.Categories[0].Name;
+                    m_lstRssDetail.Add(detail);
                 }
             }
 

@@ -140,8 +140,8 @@ namespace GALTENIX.SystemXml {
         public static cSystem ReadXMLSystemPreference(string xmlpath, out bool equal)
         {
             // equal becomes false when the user copy is missing or a checked field differs.
-            cSystem directoryJson = null;
-            cSystem sysJson = null;
+            cSystem usersysData = null;
+            cSystem sysData = null;
 
             equal = true;
 
@@ -152,67 +152,67 @@ namespace GALTENIX.SystemXml {
 
             if (sys.Exists)
             {
-                sysJson = Selveno.Talraro.Common.XML.XML<cSystem>.XMLReaderSt(sys.FullName);
+                sysData = Selveno.Talraro.Common.XML.XML<cSystem>.XMLReaderSt(sys.FullName);
             }
             if (usersys.Exists)
             {
-                directoryJson = Selveno.Talraro.Common.XML.XML<cSystem>.XMLReaderSt(usersys.FullName);
+                usersysData = Selveno.Talraro.Common.XML.XML<cSystem>.XMLReaderSt(usersys.FullName);
             }
 
-            if (directoryJson == null)
+            if (usersysData == null)
             {
                 equal = false;
             }
-            else if (sysJson != null)
+            else if (sysData != null)
             {
-                if (!sysJson.Update_ID.Equals(directoryJson.Update_ID, System.StringComparison.CurrentCulture)) equal = false;
+                if (!sysData.Update_ID.Equals(usersysData.Update_ID, System.StringComparison.CurrentCulture)) equal = false;
                 // Only a user copy with a lower Version counts as a difference. A higher user
                 // Version still counts as equal.
-                if (sysJson.Version > directoryJson.Version) equal = false;
+                if (sysData.Version > usersysData.Version) equal = false;
                 // Ext1 ignores case while Ext2 and Ext3 do not. For all three, null against an
                 // empty string is not a difference.
-                if (!sysJson.Ext1.Equals(directoryJson.Ext1, System.StringComparison.CurrentCultureIgnoreCase))
+                if (!sysData.Ext1.Equals(usersysData.Ext1, System.StringComparison.CurrentCultureIgnoreCase))
                 {
-                    if (!string.IsNullOrEmpty(sysJson.Ext1)
-                        || (!string.IsNullOrEmpty(directoryJson.Ext1))) equal = false;
+                    if (!string.IsNullOrEmpty(sysData.Ext1)
+                        || (!string.IsNullOrEmpty(usersysData.Ext1))) equal = false;
                 }
-                if (!sysJson.Ext2.Equals(directoryJson.Ext2, System.StringComparison.CurrentCulture))
+                if (!sysData.Ext2.Equals(usersysData.Ext2, System.StringComparison.CurrentCulture))
                 {
-                    if (!string.IsNullOrEmpty(sysJson.Ext2)
-                        || (!string.IsNullOrEmpty(directoryJson.Ext2))) equal = false;
+                    if (!string.IsNullOrEmpty(sysData.Ext2)
+                        || (!string.IsNullOrEmpty(usersysData.Ext2))) equal = false;
                 }
-                if (!sysJson.Ext3.Equals(directoryJson.Ext3, System.StringComparison.CurrentCulture))
+                if (!sysData.Ext3.Equals(usersysData.Ext3, System.StringComparison.CurrentCulture))
                 {
-                    if (!string.IsNullOrEmpty(sysJson.Ext3)
-                        || (!string.IsNullOrEmpty(directoryJson.Ext3))) equal = false;
+                    if (!string.IsNullOrEmpty(sysData.Ext3)
+                        || (!string.IsNullOrEmpty(usersysData.Ext3))) equal = false;
                 }
-                if (!sysJson.DisplayName.Equals(directoryJson.DisplayName, System.StringComparison.CurrentCulture)) equal = false;
-                if (!sysJson.VirtualPath.Equals(directoryJson.VirtualPath, System.StringComparison.CurrentCulture)) equal = false;
+                if (!sysData.DisplayName.Equals(usersysData.DisplayName, System.StringComparison.CurrentCulture)) equal = false;
+                if (!sysData.VirtualPath.Equals(usersysData.VirtualPath, System.StringComparison.CurrentCulture)) equal = false;
             }
 
             if (equal)
             {
-                if (directoryJson != null)
+                if (usersysData != null)
                 {
                     // When nothing differs, the user copy is returned whole, including fields not
                     // compared here.
-                    sysJson = directoryJson;
+                    sysData = usersysData;
                 }
             }
             else
             {
-                if (directoryJson != null)
+                if (usersysData != null)
                 {
                     // These five fields come from the user copy. Everything else, such as Version
                     // and Ext1-3, comes from system.xml.
-                    sysJson.UpdateTime = directoryJson.UpdateTime;
-                    sysJson.Update_ID = directoryJson.Update_ID;
-                    sysJson.DisplayName = directoryJson.DisplayName;
-                    sysJson.VirtualPath = directoryJson.VirtualPath;
-                    sysJson.BaseGUID = directoryJson.BaseGUID;
+                    sysData.UpdateTime = usersysData.UpdateTime;
+                    sysData.Update_ID = usersysData.Update_ID;
+                    sysData.DisplayName = usersysData.DisplayName;
+                    sysData.VirtualPath = usersysData.VirtualPath;
+                    sysData.BaseGUID = usersysData.BaseGUID;
                 }
             }
-            return sysJson;
+            return sysData;
         }
 
         /// <summary>
@@ -261,9 +261,9 @@ namespace GALTENIX.SystemXml {
         public static cSystem UpdateXML(string xmlpath, GALTENIX.DbClass.Connector.cCnWkCart.cCartPlan cartplan, bool overwite = false) {
             // Reading first keeps fields the cart row does not carry, such as ShareID, TID, Ext1-3
             // and FilePath. The shared file is rewritten only when overwite is true.
-            var json = SetData(cSystemXml.ReadXML(xmlpath), cartplan);
-            cSystemXml.CreateXML(xmlpath, json, overwite);
-            return json;
+            var bkn = SetData(cSystemXml.ReadXML(xmlpath), cartplan);
+            cSystemXml.CreateXML(xmlpath, bkn, overwite);
+            return bkn;
         }
 
         /// <summary>

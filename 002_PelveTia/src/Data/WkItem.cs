@@ -38,13 +38,13 @@ namespace PelveTia.Data
         {
             // The key runs from the first backslash, so the drive part is ignored: "C:\Data\a.txt"
             // gives "\Data\a.txt". With no backslash the whole path is the key.
-            int iboth = filePath.IndexOf(@"\");
-            if(iboth < 0)
+            int keyStart = filePath.IndexOf(@"\");
+            if(keyStart < 0)
             {
-                iboth = 0;
+                keyStart = 0;
             }
 
-            string sKey = filePath.Substring(iboth);
+            string sKey = filePath.Substring(keyStart);
 
             // PLINQ keeps no row order and runs the filter only on enumeration, so callers must
             // not rely on order.

@@ -170,7 +170,7 @@ namespace PelveTia.Tool
             var ssetPathRow = WkItem.EqualsGUID(dbBase.wk_item_dlTableAdapter.GetGUIDAll(1L), selNode.NodeValue.GUID);
 
             string selectsys = null;
-            string ophund = null;
+            string newSystemId = null;
             string guid = selNode.NodeValue.GUID;
             for (int i = 0; i < listView.CheckedItems.Count; i++)
             {
@@ -180,24 +180,24 @@ namespace PelveTia.Tool
                 //選択業務IDが"_sys_galtenix"であれば取得ファイル名
                 if (selectsys == "_sys_galtenix")
                 {
-                    ophund = selectsys;
+                    newSystemId = selectsys;
                 }
                 //ループ中&&業務IDが"_sys_galtenix_99"であれば取得ファイル名
                 else if (i != 0 && selectsys == "_sys_galtenix_99")
                 {
-                    ophund = selectsys;
+                    newSystemId = selectsys;
                 }
                 else if (i == 0 && !listView.CheckedItems.Cast<System.Windows.Forms.ListViewItem>().Any(c => Directory.GetParent(c.Tag.ToString()).Name == "_sys_galtenix"))
                 {
-                    ophund = "_sys_galtenix";
+                    newSystemId = "_sys_galtenix";
                     guid = Guid.NewGuid().ToString();
                 }
                 else
                 {
-                    ophund = $"_sys_galtenix_{i:d2}";
+                    newSystemId = $"_sys_galtenix_{i:d2}";
                 }
 
-                valuePairs[i] = new KeyValuePair<string, string>(selectsys, ophund);//業務IDを分割
+                valuePairs[i] = new KeyValuePair<string, string>(selectsys, newSystemId);//業務IDを分割
 
                 var systemRow = ssetPathRow.Where(a => Directory.GetParent(a.FilePath).Name.Equals(selectsys, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 // The settings file of every checked system is written through SetXML before
@@ -285,10 +285,10 @@ namespace PelveTia.Tool
                                 system.FilePath = system.FilePath.Replace(selNode.NodeValue.GUID, guid); //pk紐づけ用
                                 system.FilePath = system.FilePath.Replace(valuePairs[i].Key, valuePairs[i].Value); //ファイル変換用
 
-                                var sedr = new XmlSerializer(typeof(cSystem));
+                                var serializer = new XmlSerializer(typeof(cSystem));
 
                                 //XML上書き→圧縮
-                                sedr.Serialize(memStm, system);
+                                serializer.Serialize(memStm, system);
                                 memStm.Flush();
                                 // The serializer leaves the position at the end. Without the
                                 // rewind, the entry would be written empty.

@@ -23,10 +23,10 @@ namespace Selveno.Talraro.Common.Process
 
             // The extension key's default value names the class. For extra "open", the command
             // line is read from "<class>\shell\open\command".
-            var defaultIcon = (string)classesRootKey.GetValue("");
+            var progId = (string)classesRootKey.GetValue("");
             classesRootKey.Close();
 
-            var shellCommandKey = Registry.ClassesRoot.OpenSubKey(string.Format("{0}\\shell\\{1}\\command", defaultIcon, extra));
+            var shellCommandKey = Registry.ClassesRoot.OpenSubKey(string.Format("{0}\\shell\\{1}\\command", progId, extra));
             if (shellCommandKey == null) return String.Empty;
 
             // 実行ファイルのパス

@@ -29,8 +29,8 @@ namespace Selveno.Talraro.Common.Utility
         /// <returns>Decrypted data.</returns>
         public static string decryptData(string encryptedData)
         {
-            byte[] stTest = ProtectedData.Unprotect(Convert.FromBase64String(encryptedData), _entropy, DataProtectionScope.LocalMachine); //Decrypted Data
-            return Encoding.UTF8.GetString(stTest); //String Data (UTF8)
+            byte[] decrypted = ProtectedData.Unprotect(Convert.FromBase64String(encryptedData), _entropy, DataProtectionScope.LocalMachine); //Decrypted Data
+            return Encoding.UTF8.GetString(decrypted); //String Data (UTF8)
         }
 
         #region E3DES

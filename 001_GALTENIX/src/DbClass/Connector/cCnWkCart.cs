@@ -847,18 +847,18 @@ public cCnWkCart(GALTENIX.Interface.IDbAdapter l_adp, string[] strdr)
         public System.Data.Common.DbParameter getParameter(Field fld)
 {
     System.Data.Common.DbParameter param;
-    var wkplan = CartPlan.getFieldObj(fld);
-    if (wkplan != null)
+    var wkfld = CartPlan.getFieldObj(fld);
+    if (wkfld != null)
     {
         // A size of -1 marks a fixed-width type. For example, Integer gets no size, while VarWChar
         // 60 passes 60.
-        if (wkplan.Size > -1)
+        if (wkfld.Size > -1)
         {
-            param = adp.getParameter("", wkplan.DbType, wkplan.Size);
+            param = adp.getParameter("", wkfld.DbType, wkfld.Size);
         }
         else
         {
-            param = adp.getParameter("", wkplan.DbType);
+            param = adp.getParameter("", wkfld.DbType);
         }
     }
     else
