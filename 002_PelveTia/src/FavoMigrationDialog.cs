@@ -147,10 +147,9 @@ namespace PelveTia
 								// adds no duplicates.
 								if (PelveTia.Data.WkCart.EqualsVPathDir(table_cart, (int)SystemStruct.SMC.DirFavor, vpath).ToArray().Length == 0)
 								{
-									Guid tempguid = Guid.Empty;
 									// The new GUID is passed through CheckGUID against the cart
 									// table before it is used to name the working folder.
-									tempguid = PelveTia.Data.WkCart.CheckGUID(table_cart, Guid.NewGuid());
+									Guid tempguid = PelveTia.Data.WkCart.CheckGUID(table_cart, Guid.NewGuid());
 									GALTENIX.PathStruct work = new GALTENIX.PathStruct(DirFavorite, tempguid, plan.Name, null);
 									string dataFileType = IniFile.GetString("header", "TYPE", "", plan.FullName);
 									FileInfo dataFile = new FileInfo(Path.Combine(plan.DirectoryName, plan.AddExtention(dataFileType)));

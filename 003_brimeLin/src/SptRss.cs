@@ -636,8 +636,7 @@ namespace brimeLin
         /// </summary>
         string getTargetCacheFilePath()
         {
-            string strBasePath = "";
-            strBasePath = SettingApplicationData.FullName;
+            string strBasePath = SettingApplicationData.FullName;
 
             string strFilename = "";
             switch (m_rk)
@@ -674,7 +673,7 @@ namespace brimeLin
 
                 foreach (RssDetail rssDetail in m_lstRssDetail)
                 {
-                    string strVisidate = "0";
+                    string strVisidate;
                     bReadArticle(rssDetail.Link, out strVisidate);
                     // The field order matches the row layout minus the image column, which is what
                     // LoadCache expects.

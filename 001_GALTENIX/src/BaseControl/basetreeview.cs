@@ -65,9 +65,9 @@ namespace GALTENIX.BaseControl
 
             // Ties on Sort are broken by ItemType and then DisplayName, so nodes with equal order
             // numbers still come out in a fixed order.
-            if ((int)sortkey == (int)SortKey.intAsc || sortkey == SortKey.intDesc)
+            if (sortkey == SortKey.intAsc || sortkey == SortKey.intDesc)
             {
-                if ((int)sortkey == (int)SortKey.intAsc)
+                if (sortkey == SortKey.intAsc)
                 {
                     work = sortnode
                         .OrderBy(frow => frow.NodeValue.Sort)

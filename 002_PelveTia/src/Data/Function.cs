@@ -160,7 +160,7 @@ namespace PelveTia.Data
 
 
                         //ソートデータの増分を登録
-                        dbBase.wk_cartTableAdapter.Update((DataRow[])querydata);
+                        dbBase.wk_cartTableAdapter.Update(querydata);
                     }
                     dbBase.wk_cartTableAdapter.UpInitSort();
                 }

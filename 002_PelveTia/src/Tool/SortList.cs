@@ -814,13 +814,13 @@ namespace PelveTia.Tool
             if (value.ItemType == 0)
             {
                 return dbBase.wk_cartTableAdapter.GetVPath(0,
-                                (long)value.Kind, value.VirtualPath, (long)value.ItemType,
+                                value.Kind, value.VirtualPath, value.ItemType,
                                 value.VirtualPath + "\\%");
             }
             else
             {
                 return dbBase.wk_cartTableAdapter.GetVPathS(0,
-                                (long)value.Kind, value.VirtualPath, (long)value.ItemType);
+                                value.Kind, value.VirtualPath, value.ItemType);
             }
         }
         /// <summary>

@@ -254,7 +254,7 @@ namespace PelveTia.Tool
 
                 //guidがあればファイル名に付与
                 if (!string.IsNullOrEmpty(guid))
-                    name = name + "_" + guid + "";
+                    name = name + "_" + guid;
 
                 var zipoutpath = Path.Combine(folderBrowser2.SelectedPath, Selveno.Talraro.Common.CommonFile.Zip.AddExtention(name));
                 var zipoutpath_galtenix = Path.Combine(folderBrowser2.SelectedPath, Selveno.Talraro.Common.Constant.GaltenixFile.Zip.ReplaceExtention(name));

@@ -342,11 +342,9 @@ namespace PelveTia.Tool
                     catch (Exception) { }
                 }
             }
-			string[] adddname = null;
-            bool inables = false;
 			// This overload passes enableselect false, which hides the selection column; every row
 			// starts selected.
-			ShowDialog(owner, zipfiles, target, dbBase, adddname, inables);
+			ShowDialog(owner, zipfiles, target, dbBase, null, false);
 		}
 
 		/// <summary>

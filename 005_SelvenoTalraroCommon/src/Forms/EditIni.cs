@@ -48,7 +48,7 @@ namespace Selveno.Talraro.Common.Forms
 			textBoxComment = new TextBox();
 			textBoxComment.Visible = false;
 
-			Controls.Add((Control)textBoxComment);
+			Controls.Add(textBoxComment);
 
 			// Closing any way other than Save reports Cancel.
 			this.DialogResult = DialogResult.Cancel;

@@ -263,8 +263,7 @@ namespace Selveno.Talraro.Common.Utility
         public static Expression<Func<T, bool>> GetPredicate(LamdaUtility lmd)
         {
             ParameterExpression param = Expression.Parameter(typeof(T), "p");
-            LambdaExpression lambda = Expression.Lambda<Func<T, bool>>(lmd.GetPredicate(param), param);
-            return (Expression<Func<T, bool>>)lambda;
+            return Expression.Lambda<Func<T, bool>>(lmd.GetPredicate(param), param);
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Selveno.Talraro.WWW.Files
 
         public DATASTATION()
         {
-            string filepath = "";
-            GALTENIX.SelvenoSettings.LoadFromXmlFile(filepath);
+            GALTENIX.SelvenoSettings.LoadFromXmlFile("");
 
             GALTENIX.GALTENIXPath.DBsetting Dbsetting = new GALTENIX.GALTENIXPath.DBsetting(GALTENIX.SelvenoSettings.Instance.DBSetting);
             // If no setting has key 301, FirstOrDefault yields a default pair whose Value is null,
