@@ -100,7 +100,7 @@ namespace GALTENIX
             // Kind 1 always means the user's document plan folder and never consults NodeSet.
             // Other kinds return null when NodeSet has no node for them, and callers use ?? to
             // supply a fallback.
-            if (kind == 1)
+            if (kind == (int)PartsRelatDBClass.KIND.DATA)
             {
                 lRtn = DefaultMyDocument;
             }
@@ -128,7 +128,7 @@ namespace GALTENIX
         public static DirectoryInfo MasterFavorites
         {
             // Falls back to the shared favorites path from SystemStruct when kind 5 has no node.
-            get { return MasterData(5) ?? new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.favorites)); }
+            get { return MasterData((int)PartsRelatDBClass.KIND.FAVO) ?? new DirectoryInfo(SystemStruct.GetFullPath(SystemStruct.EN.favorites)); }
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace GALTENIX
         public static DirectoryInfo MasterCatalog
         {
             // Falls back to master\catalog under the install path when kind 6 has no node.
-            get { return MasterData(6) ?? new DirectoryInfo(Path.Combine(InstallPath, @"master\catalog")); }
+            get { return MasterData((int)PartsRelatDBClass.KIND.CATALOG) ?? new DirectoryInfo(Path.Combine(InstallPath, @"master\catalog")); }
 
         }
 

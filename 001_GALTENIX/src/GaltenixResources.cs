@@ -17,11 +17,8 @@ namespace GALTENIX
         {
             get
             {
-                // Each file name is read from the shared NodeSet instance on every access. The
-                // numbers 6, 2 and 5 pick the catalog, contents and favorites elements
-                // respectively, so changing one points the property at another database's file
-                // name.
-                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement(6).DefaultDBFileName;
+                // Each file name is read from the shared NodeSet instance on every access.
+                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement((int)PartsRelatDBClass.KIND.CATALOG).DefaultDBFileName;
             }
         }
         /// <summary>
@@ -31,7 +28,7 @@ namespace GALTENIX
         {
             get
             {
-                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement(2).DefaultDBFileName;
+                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement((int)PartsRelatDBClass.KIND.PARTS).DefaultDBFileName;
             }
         }
         /// <summary>
@@ -41,7 +38,7 @@ namespace GALTENIX
         {
             get
             {
-                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement(5).DefaultDBFileName;
+                return global::GALTENIX.Config.NodeSet.Instance.GetNodeElement((int)PartsRelatDBClass.KIND.FAVO).DefaultDBFileName;
             }
         }
 

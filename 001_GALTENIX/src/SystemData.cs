@@ -360,7 +360,7 @@ namespace GALTENIX {
                 // The default of 10485760 bytes is 10 MiB. The config value is in MiB, so 20
                 // becomes 20971520 bytes. A null delegate, empty result, unparsable text or any
                 // exception keeps the default.
-                long ret = 10485760;
+                long ret = WebResources.UPLOAD_BLOCK_SIZE;
                 try {
                     if (dlgCXRCVD != null) {   //レジストリ汚染から調べに定義。
                         string filepath = Path.Combine(GALTENIXPath.BuilvisorGALTENIX.DirectoryName, @"UploadConfig.xml");
@@ -374,7 +374,7 @@ namespace GALTENIX {
                         }
                     }
                 } catch (Exception) {
-                    ret = 10485760;
+                    ret = WebResources.UPLOAD_BLOCK_SIZE;
                 }
                 return ret;
             }

@@ -55,7 +55,7 @@ namespace aeSUS
                 {
                 }
             }
-            return 1000;
+            return Selveno.Talraro.Common.Constant.WebResources.WebserviceTimeout;
         }
 
         internal static string getUrl()

@@ -145,7 +145,7 @@ namespace PelveTia.Tool
 			        BaseIComparer.ComparerMode.String,
                     BaseIComparer.ComparerMode.Integer};
             // Sorting uses column 3, "No.", compared as an integer, so "10" sorts after "9".
-            this.lvItemSorter.Column = 3;
+            this.lvItemSorter.Column = Colum.SORT;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -1444,13 +1444,13 @@ namespace PelveTia.Tool
 				// The name cell turns orange when it differs from the name read from the archive.
 				// Layout rows are never highlighted.
 				if (((ZipList)dataGridView1[B, i].Value).BknSystem != null &&
-				    !dataGridView1[3, i].Value.Equals(((ZipList)dataGridView1[B, i].Value).BknSystem.DisplayName))
+				    !dataGridView1[DN, i].Value.Equals(((ZipList)dataGridView1[B, i].Value).BknSystem.DisplayName))
 				{
-					dataGridView1[3, i].Style.BackColor = Color.Orange;
+					dataGridView1[DN, i].Style.BackColor = Color.Orange;
 				}
 				else
 				{
-					dataGridView1[3, i].Style.BackColor = Color.Empty;
+					dataGridView1[DN, i].Style.BackColor = Color.Empty;
 				}
 			}
 		}
@@ -1463,15 +1463,15 @@ namespace PelveTia.Tool
 		{
 			// Column 6 (SelectComboKind) picks the template. Kind 0 gives the full read-only list;
 			// kind 1 gives an editable Overwrite/Rename list. Each row gets its own clone.
-			int t = int.Parse(dataGridView1[6, rowindex].Value.ToString());
-			dataGridView1[7, rowindex] = (DataGridViewComboBoxCell)(ComboBoxCells[t].Clone());
+			int t = int.Parse(dataGridView1[SCK, rowindex].Value.ToString());
+			dataGridView1[SD, rowindex] = (DataGridViewComboBoxCell)(ComboBoxCells[t].Clone());
 			if (t == 0)
 			{
-				dataGridView1[7, rowindex].ReadOnly = true;
+				dataGridView1[SD, rowindex].ReadOnly = true;
 			}
 			else
 			{
-				dataGridView1[7, rowindex].ReadOnly = false;
+				dataGridView1[SD, rowindex].ReadOnly = false;
 			}
 		}
 
@@ -1524,16 +1524,16 @@ namespace PelveTia.Tool
 					// left: into DropDecomp when entering original-hierarchy mode, and into
 					// BaseDecomp (column 9) when leaving it. The entered mode's combo kind and
 					// choice are then restored.
-					if (int.Parse(dataGridView1[7, i].Value.ToString()) > 0)
+					if (int.Parse(dataGridView1[SD, i].Value.ToString()) > 0)
 					{
-						dataGridView1[DD, i].Value = dataGridView1[7, i].Value;
+						dataGridView1[DD, i].Value = dataGridView1[SD, i].Value;
 					}
 					if (((ZipList)dataGridView1[B, i].Value).BknSystem != null)
 					{
-                        dataGridView1[5, i].Value = Path.Combine(ParentName[((ZipList)dataGridView1[B, i].Value).BknSystem.Kind], ((ZipList)dataGridView1[B, i].Value).BknSystem.VirtualPath);
+                        dataGridView1[SVP, i].Value = Path.Combine(ParentName[((ZipList)dataGridView1[B, i].Value).BknSystem.Kind], ((ZipList)dataGridView1[B, i].Value).BknSystem.VirtualPath);
 					}
-					dataGridView1[6, i].Value = dataGridView1[BCK, i].Value;
-					dataGridView1[7, i].Value = dataGridView1[BD, i].Value;
+					dataGridView1[SCK, i].Value = dataGridView1[BCK, i].Value;
+					dataGridView1[SD, i].Value = dataGridView1[BD, i].Value;
 					SetGridCellsComboBox(i);
 				}
 			}
@@ -1541,18 +1541,18 @@ namespace PelveTia.Tool
 			{
 				for (int i = 0; i < dataGridView1.RowCount; i++)
 				{
-					if (int.Parse(dataGridView1[7, i].Value.ToString()) > 0)
+					if (int.Parse(dataGridView1[SD, i].Value.ToString()) > 0)
 					{
-						dataGridView1[9, i].Value = dataGridView1[7, i].Value;
+						dataGridView1[BD, i].Value = dataGridView1[SD, i].Value;
 					}
 					// In target-folder mode only rows of the target's kind are moved under label2;
 					// other rows keep their current destination.
 					if (((ZipList)dataGridView1[B, i].Value).BknSystem != null && TargetNode.NodeValue.Kind == ((ZipList)dataGridView1[B, i].Value).BknSystem.Kind)
 					{
-						dataGridView1[5, i].Value = Path.Combine(label2.Text, ((ZipList)dataGridView1[B, i].Value).BknSystem.VirtualPath);
+						dataGridView1[SVP, i].Value = Path.Combine(label2.Text, ((ZipList)dataGridView1[B, i].Value).BknSystem.VirtualPath);
 					}
-					dataGridView1[6, i].Value = dataGridView1[DCK, i].Value;
-					dataGridView1[7, i].Value = dataGridView1[DD, i].Value;
+					dataGridView1[SCK, i].Value = dataGridView1[DCK, i].Value;
+					dataGridView1[SD, i].Value = dataGridView1[DD, i].Value;
 					SetGridCellsComboBox(i);
 				}
 			}
@@ -1913,7 +1913,7 @@ namespace PelveTia.Tool
 			Dictionary<string, int> names = new Dictionary<string, int>();
 			foreach (DataGridViewRow dgvr in dataGridView1.Rows)
 			{
-				string name = getColTxt(dgvr, 3);
+				string name = getColTxt(dgvr, DN);
 				if (names.ContainsKey(name))
 				{
 					return true;
@@ -1984,26 +1984,26 @@ namespace PelveTia.Tool
         {
            if (((ZipList)dgvr.Cells[B].Value).BknSystem != null && TargetNode.NodeValue.Kind == ((ZipList)dgvr.Cells[B].Value).BknSystem.Kind)
             {
-                dgvr.Cells[5].Value = Path.Combine(label2.Text, ((ZipList)dgvr.Cells[B].Value).BknSystem.VirtualPath);
+                dgvr.Cells[SVP].Value = Path.Combine(label2.Text, ((ZipList)dgvr.Cells[B].Value).BknSystem.VirtualPath);
             }
             // The method template follows DropComboKind, and the value then comes from DropDecomp.
             // Each value is set to DBNull before the cell is replaced.
             if (int.Parse(dgvr.Cells[DCK].Value.ToString()) == 0)
             {
-                dgvr.Cells[7].Value = DBNull.Value;
-                dgvr.Cells[7] = ComboBoxCells[0].Clone() as DataGridViewComboBoxCell;
-                dgvr.Cells[7].Value = Decomp.Add;
-                dgvr.Cells[7].ReadOnly = true;
+                dgvr.Cells[SD].Value = DBNull.Value;
+                dgvr.Cells[SD] = ComboBoxCells[0].Clone() as DataGridViewComboBoxCell;
+                dgvr.Cells[SD].Value = Decomp.Add;
+                dgvr.Cells[SD].ReadOnly = true;
             }
             else
             {
-                dgvr.Cells[7].Value = DBNull.Value;
-                dgvr.Cells[7] = ComboBoxCells[1].Clone() as DataGridViewComboBoxCell;
-                dgvr.Cells[7].Value = Decomp.Overwrite;
-                dgvr.Cells[7].ReadOnly = false;
+                dgvr.Cells[SD].Value = DBNull.Value;
+                dgvr.Cells[SD] = ComboBoxCells[1].Clone() as DataGridViewComboBoxCell;
+                dgvr.Cells[SD].Value = Decomp.Overwrite;
+                dgvr.Cells[SD].ReadOnly = false;
             }
 
-            dgvr.Cells[7].Value = dgvr.Cells[DD].Value;
+            dgvr.Cells[SD].Value = dgvr.Cells[DD].Value;
         }
 
         /// <summary>
@@ -2016,24 +2016,24 @@ namespace PelveTia.Tool
             {
                 // The destination becomes the target path plus the display name, dropping the
                 // archive's folder levels.
-                dgvr.Cells[5].Value = Path.Combine(label2.Text, ((ZipList)dgvr.Cells[B].Value).BknSystem.DisplayName);
+                dgvr.Cells[SVP].Value = Path.Combine(label2.Text, ((ZipList)dgvr.Cells[B].Value).BknSystem.DisplayName);
             }
 
             // With no callback set, every row falls back to Add. A name the callback reports as
             // existing gets the editable Overwrite/Rename list.
-            if ( fncExistsBukken != null && fncExistsBukken(getColTxt( dgvr, 3)))
+            if ( fncExistsBukken != null && fncExistsBukken(getColTxt( dgvr, DN)))
             {
-                dgvr.Cells[7].Value = DBNull.Value;
-                dgvr.Cells[7] = ComboBoxCells[1].Clone() as DataGridViewComboBoxCell;
-                dgvr.Cells[7].Value = Decomp.Overwrite;
-                dgvr.Cells[7].ReadOnly = false;
+                dgvr.Cells[SD].Value = DBNull.Value;
+                dgvr.Cells[SD] = ComboBoxCells[1].Clone() as DataGridViewComboBoxCell;
+                dgvr.Cells[SD].Value = Decomp.Overwrite;
+                dgvr.Cells[SD].ReadOnly = false;
             }
             else
             {
-                dgvr.Cells[7].Value = DBNull.Value;
-                dgvr.Cells[7] = ComboBoxCells[0].Clone() as DataGridViewComboBoxCell;
-                dgvr.Cells[7].Value = Decomp.Add;
-                dgvr.Cells[7].ReadOnly = true;
+                dgvr.Cells[SD].Value = DBNull.Value;
+                dgvr.Cells[SD] = ComboBoxCells[0].Clone() as DataGridViewComboBoxCell;
+                dgvr.Cells[SD].Value = Decomp.Add;
+                dgvr.Cells[SD].ReadOnly = true;
             }
         }
 
