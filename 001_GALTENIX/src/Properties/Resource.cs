@@ -1,7 +1,7 @@
 namespace GALTENIX.AECls.Properties
 {
     /// <summary>
-    /// The library's image resources. The picture NowMaking is not in the first commit: a blank
+    /// The library's image resources. The picture NowMaking is missing: a blank
     /// placeholder stands in for it.
     /// </summary>
     internal class Resource
