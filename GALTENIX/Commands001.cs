@@ -6,7 +6,7 @@ namespace GALTENIX.Start
     static partial class Program
     {
         /// <summary>
-        /// admin [User|PowerUser|MakerSE|Admin]: G5, switches the working mode as the main window's mode menu
+        /// admin [User|PowerUser|MakerSE|Admin]: switches the working mode as the main window's mode menu
         /// would: AdminRights.SetEnableList (galtenix_conf.dat against the dongle serial), then ChangeAuth for
         /// the mode asked (Admin by default, which prompts for its password in InputDialog).
         /// </summary>

@@ -62,7 +62,7 @@ namespace GALTENIX.Start
 
         /// <summary>
         /// zipexport &lt;db&gt; &lt;cartid&gt;: lists the systems of the item (its wk_item_dl rows, checked) as
-        /// the tree's caller does; OK writes the .spz of the checked ones.
+        /// the tree's caller does; OK writes the .zip of the checked ones.
         /// </summary>
         static int ZipExport(string[] args)
         {

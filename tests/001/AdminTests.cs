@@ -9,9 +9,9 @@ namespace Tests.P001
     [Collection("P001")]
     public class AdminTests
     {
-        // G5: with no dongle attached only User mode is enabled, and asking for Admin selects nothing.
+        // With no dongle attached only User mode is enabled, and asking for Admin selects nothing.
         [Fact]
-        public void G5_NoDongleOnlyUserMode()
+        public void NoDongleOnlyUserMode()
         {
             cSystemXml.bActiveAdminRights = false;
             var rights = new AdminRights();

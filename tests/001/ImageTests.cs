@@ -12,10 +12,10 @@ namespace Tests.P001
     [Collection("P001")]
     public class ImageTests
     {
-        // G6: images come from the install's resource folder (faded for Trans entries, a placeholder or null when
+        // Images come from the install's resource folder (faded for Trans entries, a placeholder or null when
         // missing) and the icon-overlay table is read from its .clk file.
         [Fact]
-        public void G6_ImagesAndOverlayTable()
+        public void ImagesAndOverlayTable()
         {
             string root = Tmp.Dir("images");
             new SystemStruct(root);

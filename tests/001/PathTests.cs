@@ -12,9 +12,9 @@ namespace Tests.P001
     [Collection("P001")]
     public class PathTests
     {
-        // G2: the DB list is parsed, selected per category, extended and written back.
+        // The DB list is parsed, selected per category, extended and written back.
         [Fact]
-        public void G2_DBListParseSelectAddWrite()
+        public void DBListParseSelectAddWrite()
         {
             LogManager.Current.SetRootDir(Temp.Roaming); // as GALTENIX.exe starts
             string dir = Tmp.Dir("dblist");

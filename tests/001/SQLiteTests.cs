@@ -24,10 +24,10 @@ namespace Tests.P001
             return db;
         }
 
-        // G4: rows go in with parameters built by the row model, come back through a reader into the row model,
+        // Rows go in with parameters built by the row model, come back through a reader into the row model,
         // the file passes the schema check and gets its indexes.
         [Fact]
-        public void G4_InsertReadCheckAndIndexCartDb()
+        public void InsertReadCheckAndIndexCartDb()
         {
             string db = NewDb();
             var adp = new SelvenoSQLiteAdp();

@@ -8,9 +8,9 @@ namespace Tests.P001
     [Collection("P001")]
     public class SettingsTests
     {
-        // G1: the user settings go to the registry (BinaryFormatter through the type binder) and come back.
+        // The user settings go to the registry (BinaryFormatter through the type binder) and come back.
         [Fact]
-        public void G1_SettingsRoundTripThroughRegistry()
+        public void SettingsRoundTripThroughRegistry()
         {
             SelvenoSettings.Instance = new SelvenoSettings { ZIPPassword = "zip-pw", DBSetting = new StringCollection { "101,plans,/tmp/plans/galtenix.db,1" } };
             SelvenoSettings.SaveToRegistry();

@@ -9,10 +9,10 @@ namespace Tests.P001
     [Collection("P001")]
     public class SystemDataTests
     {
-        // G8: URLs and timeouts come from the product's HKLM key, with the built-in defaults where a value is
+        // URLs and timeouts come from the product's HKLM key, with the built-in defaults where a value is
         // missing or of the wrong kind; the develop mode follows the serial; the CAD-running check.
         [Fact]
-        public void G8_UrlsTimeoutsAndModes()
+        public void UrlsTimeoutsAndModes()
         {
             using (var key = Registry.LocalMachine.CreateSubKey(SystemData.CAD_LM_Key))
             {

@@ -16,9 +16,9 @@ namespace Tests.P001
             Parent = 2, Sort = sort, GUID = "guid-1", BaseGUID = "", DisplayName = "plan A", VirtualPath = @"A\plan A", VisibleFlg = 1, ItemType = 106,
         };
 
-        // G3: an item's system.xml is created from its cart row, updated through the user copy and read back.
+        // An item's system.xml is created from its cart row, updated through the user copy and read back.
         [Fact]
-        public void G3_CreateUpdateReadSystemXml()
+        public void CreateUpdateReadSystemXml()
         {
             cSystemXml.bActiveAdminRights = false;
             string xml = Path.Combine(Tmp.Dir("sysxml"), "system.xml");

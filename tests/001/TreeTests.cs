@@ -15,9 +15,9 @@ namespace Tests.P001
             return node;
         }
 
-        // G7: a folder's children are sorted by their Sort value and stay under that folder.
+        // A folder's children are sorted by their Sort value and stay under that folder.
         [Fact]
-        public void G7_SortChildrenInPlace()
+        public void SortChildrenInPlace()
         {
             using (var tree = new BaseTreeView())
             {

@@ -34,12 +34,12 @@ namespace Tests.P002
 
         static DBBase FavoDb(string folder) => EmptyDb(Path.Combine(folder, "favo.db"));
 
-        // P6: rows saved through the typed DataSet come back through the adapters' queries; a new row takes the
+        // Rows saved through the typed DataSet come back through the adapters' queries; a new row takes the
         // CREATE TABLE defaults (Sort unsorted, shown, ttlcd 6; an item's ShareID 1); a sort change is saved.
         [Fact]
-        public void P6_CartDbLayer()
+        public void CartDbLayer()
         {
-            var db = Db(Path.Combine(Dir("p6"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0));
+            var db = Db(Path.Combine(Dir("cartdb"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0));
             var table = db.wk_cartTableAdapter.GetData();
             var row = (DataSet.wk_cartRow)table.NewRow();
             row.CartID = 2; row.Parent = 1; row.Kind = 5; row.DisplayName = "A";
@@ -57,13 +57,13 @@ namespace Tests.P002
             Assert.Equal((3L, 1L, 1L), db.wk_cartTableAdapter.GetCartID(0, 2).Select(r => (r.Sort, r.VisibleFlg, r.UpdateFlg)).Single());
         }
 
-        // P1: the rebuild adds the items of the GUID folders beside the DB, with their folders; a folder whose
+        // The rebuild adds the items of the GUID folders beside the DB, with their folders; a folder whose
         // name is not a GUID, and a favourite whose system.xml names another GUID, are left out. Rebuilt again with a
         // list file, the item it names is updated.
         [Fact]
-        public void P1_RebuildFromItemFolders()
+        public void RebuildFromItemFolders()
         {
-            string dir = Dir("p1");
+            string dir = Dir("rebuild");
             var db = FavoDb(dir);
             SystemXml(dir, G1, 5, "Rooms\\Kitchen", 2);
             SystemXml(dir, G2, 5, "Rooms\\Bath", 1);
@@ -86,13 +86,13 @@ namespace Tests.P002
             Assert.Equal(1, ProgressDialog.ShowDialog(null, db.DBPath, "tester", 5, false, new FileInfo(list), null));
         }
 
-        // P2: each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
+        // Each .ini plan in a sub-folder of the components (with its data file and bitmap) becomes a GUID folder of
         // the favourites with the plan, a JPEG thumbnail and a system.xml; a plan without its data file is skipped.
         // The favourites DB is new (no items yet); the rebuild of the DB then takes the items made.
         [Fact]
-        public void P2_FavouritesMigration()
+        public void FavouritesMigration()
         {
-            string components = Dir("p2c"), favorites = Dir("p2f");
+            string components = Dir("components"), favorites = Dir("favorites");
             var db = FavoDb(favorites);
             foreach (var (folder, name, data) in new[] { ("kitchen", "k1", true), ("bath", "b1", true), ("bath", "b2", false) })
             {
@@ -124,11 +124,11 @@ namespace Tests.P002
         static GALTENIX.SystemXml.cSystem cSystemXml(string guidFolder) =>
             GALTENIX.SystemXml.cSystemXml.ReadXML(Path.Combine(guidFolder, "_sys_galtenix", "system.xml"), false, false);
 
-        // P3: moving the last child to the top and hiding another, then OK, saves the new order and visibility.
+        // Moving the last child to the top and hiding another, then OK, saves the new order and visibility.
         [Fact]
-        public void P3_SortFolderSavesOrderAndVisibility()
+        public void SortFolderSavesOrderAndVisibility()
         {
-            var db = Db(Path.Combine(Dir("p3"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
+            var db = Db(Path.Combine(Dir("sort"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
                 (2, 1, 5, 0, "A", null, 1, 0), (3, 1, 5, 110, "B", G1, 2, 0), (4, 1, 5, 110, "C", G2, 3, 0));
             using (Drive((f => f is SortList, f =>
             {
@@ -146,11 +146,11 @@ namespace Tests.P002
             Assert.Equal(new[] { 0L, 0L, 1L }, rows.Select(r => r.VisibleFlg));
         }
 
-        // P3: with hidden rows filtered out, moving a row to the top keeps the hidden row in the order saved.
+        // With hidden rows filtered out, moving a row to the top keeps the hidden row in the order saved.
         [Fact]
-        public void P3_SortWithHiddenFilteredKeepsHiddenRow()
+        public void SortWithHiddenFilteredKeepsHiddenRow()
         {
-            var db = Db(Path.Combine(Dir("p3h"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
+            var db = Db(Path.Combine(Dir("sorthidden"), "cart.db"), (1, -1, 5, 5, "root", null, 0, 0),
                 (2, 1, 5, 0, "A", null, 1, 0), (3, 1, 5, 110, "B", G1, 2, 1), (4, 1, 5, 110, "C", G2, 3, 0));
             using (Drive((f => f is SortList, f =>
             {
@@ -169,13 +169,13 @@ namespace Tests.P002
             Assert.Equal(new[] { 0L, 1L, 0L }, rows.Select(r => r.VisibleFlg));
         }
 
-        // P4: OK writes the checked systems of the item, with the item's GUID folder at the top and the second
+        // OK writes the checked systems of the item, with the item's GUID folder at the top and the second
         // system renamed _sys_galtenix_01, into the folder chosen. Listed after another system, the main one keeps
         // _sys_galtenix (the other becomes _sys_galtenix_00); a second export there replaces the archive.
         [Fact]
-        public void P4_ExportItemToArchive()
+        public void ExportItemToArchive()
         {
-            string dir = Dir("p4"), output = Dir("p4out");
+            string dir = Dir("export"), output = Dir("exportout");
             var db = Db(Path.Combine(dir, "favo.db"), (1, -1, 5, 5, "お気に入り", null, 0, 0), (2, 1, 5, 110, "Villa", G1, 1, 0));
             SystemXml(dir, G1, 5, "Villa", 1);
             SystemXml(dir, G1, 5, "Villa", 2, "_sys_galtenix_05", "b.apd");
@@ -212,15 +212,15 @@ namespace Tests.P002
             Assert.Contains(G1 + "/_sys_galtenix/plan.cdb", again);
         }
 
-        // P5: OK imports the archive's favourite into the favourites DB of the list (new DBs, no items yet): its
+        // OK imports the archive's favourite into the favourites DB of the list (new DBs, no items yet): its
         // folder beside the DB, a folder row for its parent path, its cart and item rows.
         [Fact]
-        public void P5_ImportArchive()
+        public void ImportArchive()
         {
-            string dir = Dir("p5"), plan = Dir("p5plan");
+            string dir = Dir("import"), plan = Dir("importplan");
             var favo = FavoDb(dir);
             var planDb = EmptyDb(Path.Combine(plan, "plan.db"));
-            string src = Dir("p5src");
+            string src = Dir("importsrc");
             SystemXml(src, G1, 5, "Lights\\Lamp", 1);
             string zip = Path.Combine(src, "Lamp.zip");
             using (var z = new Ionic.Zip.ZipFile()) { z.AddDirectory(Path.Combine(src, G1), G1); z.Save(zip); }
@@ -240,12 +240,12 @@ namespace Tests.P002
             Assert.Equal(lamp.CartID, favo.wk_item_dlTableAdapter.GetGUID(G1).Single().Parent);
             Assert.True(File.Exists(Path.Combine(dir, G1, "_sys_galtenix", "plan.cdb")));
         }
-        // P5: a plan whose path already holds two plans with other GUIDs is not imported.
+        // A plan whose path already holds two plans with other GUIDs is not imported.
         [Fact]
-        public void P5_ImportSkipsPlanOnDoubledPath()
+        public void ImportSkipsPlanOnDoubledPath()
         {
-            string src = Dir("p5d"), g3 = "AAAAAAAA-0000-0000-0000-000000000003", zip = Path.Combine(src, "P1.zip");
-            var planDb = Db(Path.Combine(Dir("p5dplan"), "plan.db"), (1, -1, 1, 1, "root", null, 0, 0),
+            string src = Dir("importdoubled"), g3 = "AAAAAAAA-0000-0000-0000-000000000003", zip = Path.Combine(src, "P1.zip");
+            var planDb = Db(Path.Combine(Dir("importdoubledplan"), "plan.db"), (1, -1, 1, 1, "root", null, 0, 0),
                 (2, 1, 1, 106, "P1", G1, 1, 0), (3, 1, 1, 106, "P1", G2, 2, 0));
             SystemXml(src, g3, 1, "P1", 1);
             using (var z = new Ionic.Zip.ZipFile()) { z.AddDirectory(Path.Combine(src, g3), g3); z.Save(zip); }

@@ -40,8 +40,8 @@ namespace Tests.P003
 
         static List<string> Links(SptRss rss) => rss.gvRss.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).ToList();
 
-        [Fact] // R1 (Mode 1: every feed a POST of the account; the draft without a link is skipped)
-        public void R1_SupportFeedsFillTheGridNewestFirstAndTheCacheShowsThemAgain() => standIn.Run(() =>
+        [Fact] // Mode 1: every feed a POST of the account; the draft without a link is skipped
+        public void SupportFeedsFillTheGridNewestFirstAndTheCacheShowsThemAgain() => standIn.Run(() =>
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Cache));
             File.Delete(Cache);

@@ -24,8 +24,8 @@ namespace Tests.P003
             return prm;
         }
 
-        [Fact] // R2: a notice newer than the user's version writes the flag file; the serial is registered on the way
-        public void R2_NoticeNewerThanTheVersionWritesTheFlagFile() => standIn.Run(() =>
+        [Fact] // A notice newer than the user's version writes the flag file; the serial is registered on the way
+        public void NoticeNewerThanTheVersionWritesTheFlagFile() => standIn.Run(() =>
         {
             var prm = Inquire("GX-0002", "8.0.5");
             Assert.True(prm.EnableServer);
@@ -38,8 +38,8 @@ namespace Tests.P003
             Assert.False(File.Exists(Flag));
         });
 
-        [Fact] // R3: the proxy's calls, at the URL rss_timer.xml gives
-        public void R3_UpdateServiceAnswersRegistrationAndVersions() => standIn.Run(() =>
+        [Fact] // The proxy's calls, at the URL rss_timer.xml gives
+        public void UpdateServiceAnswersRegistrationAndVersions() => standIn.Run(() =>
         {
             Assert.True(RssUserRegistered.Registered("GX-0001"));
             Assert.False(RssUserRegistered.Registered("GX-9999"));

@@ -31,7 +31,7 @@ namespace Tests.P005
             return dir;
         }
 
-        [Fact] // C1
+        [Fact]
         public void FolderLayoutFollowsTheInstallRootAndThePropertyTree()
         {
             var root = NewDir();
@@ -50,7 +50,7 @@ namespace Tests.P005
             Assert.True(Directory.Exists(Temp.dfiles));
         }
 
-        [Fact] // C2
+        [Fact]
         public void IniSettingsAreReadAndWrittenThroughTheProfileFunctions()
         {
             var ini = Path.Combine(NewDir(), "ccad.ini");
@@ -64,7 +64,7 @@ namespace Tests.P005
             Assert.Equal("設定が完了しました。再起動を行ってください。", DocKIni.Vive_Restart);
         }
 
-        [Fact] // C3
+        [Fact]
         public void RegistrySettingsGiveTheServerUrls()
         {
             ExRegistry.LocalMachineSetValue(RegSet.LM_Key, "url_update_primary", "http://127.0.0.1:8765/", Microsoft.Win32.RegistryView.Registry32);
@@ -74,7 +74,7 @@ namespace Tests.P005
             Assert.Equal("on", Selveno.Talraro.Common.Anoto.RegSet.Flag);
         }
 
-        [Fact] // C4
+        [Fact]
         public void SpxIsEditedInItsDialogAndSaved()
         {
             var file = Path.Combine(NewDir(), "ALPLAN.spx");
@@ -100,7 +100,7 @@ namespace Tests.P005
             Assert.Equal("1", saved.GetData(SPX._Version));
         }
 
-        [Fact] // C5
+        [Fact]
         public void EncryptionRoundTrips()
         {
             var secret = "見積 2026";
@@ -111,7 +111,7 @@ namespace Tests.P005
             Assert.Equal(secret, Encrypt.E3DES(Encrypt.E3DES(secret, false, false), true, false));
         }
 
-        [Fact] // C6
+        [Fact]
         public void LogIsAppendedToTheFileOfTheDayAndOldFilesArePruned()
         {
             var dir = NewDir();
@@ -137,7 +137,7 @@ namespace Tests.P005
             public long Size { get; set; }
         }
 
-        [Fact] // C7
+        [Fact]
         public void FiltersAreBuiltFromFieldOperatorKeywordLists()
         {
             var rows = new List<Row>
@@ -157,7 +157,7 @@ namespace Tests.P005
             Assert.Equal(["Door-A", "Window"], rows.Where(LamdaUtility<Row>.GetPredicate(or).Compile()).Select(r => r.Name));
         }
 
-        [Fact] // C8
+        [Fact]
         public void ProcessesAreStartedFoundAndKilled()
         {
             var exe = Path.Combine(NewDir(), "sleeper");

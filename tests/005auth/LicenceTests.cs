@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.P005Auth
 {
     /// <summary>
-    /// C9: the dongle and licence checks, on a machine with no dongle (native stand-ins) against the
+    /// The dongle and licence checks, on a machine with no dongle (native stand-ins) against the
     /// certification stand-in, which refuses. Tests.dll.config points the service at 127.0.0.1:8771.
     /// </summary>
     public class LicenceTests

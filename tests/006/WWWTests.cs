@@ -18,7 +18,7 @@ using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 
 namespace Tests.P006
 {
-    /// <summary>Run alone: the jobs share the process's log, registry and folder layout with the other parts' tests.</summary>
+    /// <summary>Run alone: these tests share the process's log, registry and folder layout with the other parts' tests.</summary>
     [CollectionDefinition("P006", DisableParallelization = true)]
     public class P006Collection
     {
@@ -47,7 +47,7 @@ namespace Tests.P006
         }
 
         /// <summary>
-        /// Windows of a job on a thread of their own. Mono posts the awaits of every thread's WindowsForms context
+        /// Windows of a test on a thread of their own. Mono posts the awaits of every thread's WindowsForms context
         /// to the thread that first made one (another test's, not pumping any more): here they go to this thread.
         /// </summary>
         private static T OnUiThread<T>(Func<T> show)
@@ -85,7 +85,7 @@ namespace Tests.P006
             zip.Save(path);
         }
 
-        [Fact] // W1
+        [Fact]
         public void ContentsDownloadsTheListedPackagesAndUnpacksTheirPartFolders()
         {
             var data = NewDir();
@@ -110,7 +110,7 @@ namespace Tests.P006
             Assert.All(saved.EntryFiles, a => Assert.Equal(FileAcquisition.Latest, a.Acquisition));
         }
 
-        [Fact] // W1: a package changed on the web goes back to Update; one no longer listed is dropped
+        [Fact] // A package changed on the web goes back to Update; one no longer listed is dropped
         public void ChangedPackagesAreMarkedForDownloadAgain()
         {
             var data = NewDir();
@@ -133,7 +133,7 @@ namespace Tests.P006
             Assert.Equal(("pack_a.spz", "DATASTATION_VER1/pack_a.spz", FileAcquisition.Update), (entry.NAME, entry.ID, entry.Acquisition));
         }
 
-        [Fact] // W1: when the web lists cannot be had, the saved list is kept
+        [Fact] // When the web lists cannot be had, the saved list is kept
         public void SavedPackagesAreKeptWhenTheWebListIsEmpty()
         {
             Directory.CreateDirectory(Temp.Roaming);
@@ -144,7 +144,7 @@ namespace Tests.P006
             Assert.Equal("pack_a.spz", Assert.Single(XML<Settings>.XMLReaderSt(Temp.DATASTATION2).EntryFiles).NAME);
         }
 
-        [Fact] // W2, from the parts of the drawing on (GmKF.dll can't be had here: README)
+        [Fact] // From the parts of the drawing on (GmKF.dll can't be had here: README)
         public void PartsDialogFetchesTheMissingAndMarkedPartsBesideTheContentsDb()
         {
             var data = NewDir();

@@ -11,12 +11,12 @@ namespace Tests.P007
 {
     public class UpdFlsDeCmpTest
     {
-        // D1: the updater downloads the update zip (Shift_JIS names) from the stand-in host, unpacks it into the
+        // The updater downloads the update zip (Shift_JIS names) from the stand-in host, unpacks it into the
         // install folder, the setup entry into its setup folder, and deletes what the delete list names.
         [Fact]
-        public void D1_AppliesUpdateZipAndDeleteList()
+        public void AppliesUpdateZipAndDeleteList()
         {
-            var root = Path.Combine(Path.GetTempPath(), "p007.d1" + Guid.NewGuid().ToString("N")); // a dot in the install path
+            var root = Path.Combine(Path.GetTempPath(), "updater.test" + Guid.NewGuid().ToString("N")); // a dot in the install path
             var install = Path.Combine(root, "GALTENIX");
             var sjis = Encoding.GetEncoding("shift_jis");
             Directory.CreateDirectory(Path.Combine(install, "olddir"));
