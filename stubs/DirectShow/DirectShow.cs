@@ -1,5 +1,5 @@
 // STAND-IN for the DirectShow interop libraries DirectShowLib and DShowNET (no package is served here):
-// only the types and members that 001 GALTENIX.BukkenThumbnail.CrtMovThumbnail calls, with the SDK's
+// only the types and members that GALTENIX.BukkenThumbnail.CrtMovThumbnail calls, with the SDK's
 // CLSIDs/IIDs/GUIDs and structure layouts. The COM interfaces declare only the called methods, so they are
 // not a full vtable: DirectShow itself is Windows-only and is not on this machine, and DsUtils reports that
 // (no quartz.dll in the system folder), so CrtMovThumbnail stops at its first check and returns null.

@@ -1,5 +1,5 @@
 // STAND-IN for System.Management (WMI, a Windows service; Mono's System.Management throws NotImplementedException):
-// only what 005 Selveno.Talraro.Common.Process.ProcessState calls - new ManagementObjectSearcher(query).Get(), the
+// only what Selveno.Talraro.Common.Process.ProcessState calls - new ManagementObjectSearcher(query).Get(), the
 // ManagementObjectCollection it enumerates and disposes, ManagementObject["ProcessId"] - for the two Win32_Process
 // queries it sends: "... FROM Win32_Process WHERE ExecutablePath = '<path, WQL-escaped>'" and "... WHERE ProcessId = <id>".
 // They are answered by a search of this machine's live processes (/proc/<pid>), compared without case as WQL does:

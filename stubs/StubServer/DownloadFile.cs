@@ -1,4 +1,4 @@
-// STAND-IN for the remote file download page Download.aspx that 006 Selveno.Talraro.WWW.Files.Download
+// STAND-IN for the remote file download page Download.aspx that Selveno.Talraro.WWW.Files.Download
 // .StreamDownloadEx calls: GET Download.aspx?id=<ID>&kind=<kind> returns the bytes of the file <data>/download/<ID>
 // (IDs as Download.asmx lists them), from the start of a "Range: bytes=N-" header when one is sent.
 using System;

@@ -1,5 +1,5 @@
 // STAND-IN for the remote download list service Download.asmx (SOAP 1.1, namespace http://tempuri.org/) that
-// 006 Selveno.Talraro.WWW.DownloadService.Download calls. GetProductFile(keyword) lists the files in
+// Selveno.Talraro.WWW.DownloadService.Download calls. GetProductFile(keyword) lists the files in
 // <data>/download/<keyword>/ (keywords DATASTATION_VER0/1/2), one row a file, oldest first:
 //   ID (the file's path under <data>/download, as Download.aspx takes it), NAME, SIZE (bytes), ENTRY_DATETIME
 //   (last write time, yyyy/MM/dd HH:mm:ss). A keyword without a folder gives an empty list.

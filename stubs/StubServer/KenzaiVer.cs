@@ -1,4 +1,4 @@
-// STAND-IN for the remote part service KenzaiVer.asmx (SOAP 1.1, namespace http://tempuri.org/) that 006
+// STAND-IN for the remote part service KenzaiVer.asmx (SOAP 1.1, namespace http://tempuri.org/) that
 // Selveno.Talraro.WWW.KenzaiVerService.KenzaiVer calls. GetData(guid) returns the part folder
 // <data>/kenzai/<GUID>/ as a zip (entries "<GUID>/..."), or nil when there is no such part.
 using System;

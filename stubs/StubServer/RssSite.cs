@@ -1,4 +1,4 @@
-// STAND-IN for the remote news / support web site (a XOOPS site) whose RSS feeds 003 brimeLin.SptRss reads.
+// STAND-IN for the remote news / support web site (a XOOPS site) whose RSS feeds brimeLin.SptRss reads.
 // Files in <data>/rss/: accounts.txt (tab-separated: serial, password[, system id]; '#' starts a comment)
 // and feeds/<name> (the RSS 2.0 / Atom feed served at /rss/<name>).
 //   POST /user.php  uname, pass, xoops_redirect, op=login: checks the account, sets the session cookie and

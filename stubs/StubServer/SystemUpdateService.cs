@@ -1,5 +1,5 @@
 // STAND-IN for the remote SystemUpdate SOAP 1.1 web service (SystemUpdate.asmx, namespace http://ws.example/)
-// that 004 aeSUS.SystemUpdateService.SystemUpdate calls. Answers are computed from the request and from the
+// that aeSUS.SystemUpdateService.SystemUpdate calls. Answers are computed from the request and from the
 // files in <data>/systemupdate/ (tab-separated lines, '#' starts a comment):
 //   users.txt      serials registered with the Concier service: serial, time of the last ConfirmRss
 //   notices.txt    update notices: version, message (in any order)

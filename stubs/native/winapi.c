@@ -6,7 +6,7 @@
  * profile functions on a Japanese system and the program's own files, ExResources.UseEncoding), converted
  * with glibc's iconv to and from UTF-8 in memory; sections and keys match without regard to case.
  * Ansi imports reach the ...A names with UTF-8 strings (Mono's Ansi marshalling here), Unicode ones
- * (CharSet.Unicode, as 005 IniFile declares them) the ...W names with UTF-16 strings.
+ * (CharSet.Unicode, as IniFile declares them) the ...W names with UTF-16 strings.
  */
 #include <stdio.h>
 #include <stdlib.h>
