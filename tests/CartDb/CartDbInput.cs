@@ -5,21 +5,21 @@ using System.Windows.Forms;
 using GALTENIX.SystemXml;
 using PelveTia;
 
-namespace Tests.P002
+namespace Tests.CartDb
 {
-    /// <summary>The 002 tests open dialogs (Mono runs one UI loop well at a time): they run alone, after the others.</summary>
-    [Xunit.CollectionDefinition("P002", DisableParallelization = true)]
-    public class P002Collection { }
+    /// <summary>The CartDb tests open dialogs (Mono runs one UI loop well at a time): they run alone, after the others.</summary>
+    [Xunit.CollectionDefinition("CartDb", DisableParallelization = true)]
+    public class CartDbCollection { }
 
     /// <summary>A context that runs what is posted on the thread pool (a subclass, so WinForms leaves it in place).</summary>
     class PoolContext : System.Threading.SynchronizationContext { }
 
-    /// <summary>Input the 002 tests make: a cart DB (through DBBase), item folders with system.xml, and a driver for dialogs.</summary>
-    static class Data002
+    /// <summary>Input the CartDb tests make: a cart DB (through DBBase), item folders with system.xml, and a driver for dialogs.</summary>
+    static class CartDbInput
     {
         public static string Dir(string name)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p002-" + name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string dir = Path.Combine(Path.GetTempPath(), "cartdb-" + name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
             return dir;
         }

@@ -7,9 +7,9 @@ using Selveno.Talraro.Common.GALTENIX;
 using Xunit;
 using ImageResorces = GALTENIX.ImageManager.ImageResorces;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class ImageTests
     {
         // Images come from the install's resource folder (faded for Trans entries, a placeholder or null when

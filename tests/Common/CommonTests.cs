@@ -15,7 +15,7 @@ using Selveno.Talraro.Common.Win32;
 using Selveno.Talraro.Common.WinAPI;
 using Xunit;
 
-namespace Tests.P005
+namespace Tests.Common
 {
     /// <summary>Runs alone: the log test owns LogManager.Current, which other parts' code logs through.</summary>
     [CollectionDefinition("LogManager", DisableParallelization = true)]
@@ -26,7 +26,7 @@ namespace Tests.P005
     {
         private static string NewDir()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "t005", Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Path.GetTempPath(), "common", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
@@ -119,6 +119,7 @@ namespace Tests.P005
             for (int i = 1; i <= 15; i++)
                 File.WriteAllText(Path.Combine(explorer.FullName, $"2020-01-{i:D2}explorer_log.txt"), "");
             LogManager.Current.SetRootDir(dir);
+            LogManager.Current.Log.Clear(); // what other parts' code logged before and did not save
             LogManager.Current.Log.Append(LogManager.FormatLine("取込", "A"));
             LogManager.Current.Save();
             LogManager.Current.Log.Append(LogManager.FormatLine("取込", "B"));

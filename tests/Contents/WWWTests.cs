@@ -16,20 +16,20 @@ using Selveno.Talraro.WWW.Files;
 using Xunit;
 using static Selveno.Talraro.WWW.KenzaiVerService.MainClass;
 
-namespace Tests.P006
+namespace Tests.Contents
 {
     /// <summary>Run alone: these tests share the process's log, registry and folder layout with the other parts' tests.</summary>
-    [CollectionDefinition("P006", DisableParallelization = true)]
-    public class P006Collection
+    [CollectionDefinition("Contents", DisableParallelization = true)]
+    public class ContentsCollection
     {
     }
 
-    [Collection("P006")]
+    [Collection("Contents")]
     public class WWWTests
     {
         private static string NewDir()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "t006", Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Path.GetTempPath(), "contents", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }

@@ -3,9 +3,9 @@ using System.IO;
 using GALTENIX;
 using Xunit;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class SettingsTests
     {
         // The user settings go to the registry (BinaryFormatter through the type binder) and come back.

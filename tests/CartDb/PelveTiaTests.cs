@@ -12,11 +12,11 @@ using PelveTia;
 using PelveTia.Tool;
 using Selveno.Talraro.Common.GALTENIX;
 using Xunit;
-using static Tests.P002.Data002;
+using static Tests.CartDb.CartDbInput;
 
-namespace Tests.P002
+namespace Tests.CartDb
 {
-    [Collection("P002")]
+    [Collection("CartDb")]
     public class PelveTiaTests
     {
         const string G1 = "AAAAAAAA-0000-0000-0000-000000000001", G2 = "AAAAAAAA-0000-0000-0000-000000000002";

@@ -7,9 +7,9 @@ using brimeLin;
 using GALTENIX;
 using Xunit;
 
-namespace Tests.P003
+namespace Tests.News
 {
-    [Collection("P003")]
+    [Collection("News")]
     public class RssTests
     {
         readonly StandIn standIn;

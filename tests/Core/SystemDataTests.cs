@@ -4,9 +4,9 @@ using GALTENIX;
 using Microsoft.Win32;
 using Xunit;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class SystemDataTests
     {
         // URLs and timeouts come from the product's HKLM key, with the built-in defaults where a value is

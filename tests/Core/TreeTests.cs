@@ -3,9 +3,9 @@ using GALTENIX.BaseControl;
 using Xunit;
 using BaseTreeNode = GALTENIX.BaseControl.BaseTreeView.BaseTreeNode;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class TreeTests
     {
         static BaseTreeNode Node(int cartId, int sort, string name)

@@ -5,9 +5,9 @@ using GALTENIX.DbClass.Connector;
 using GALTENIX.SystemXml;
 using Xunit;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class SystemXmlTests
     {
         static cCnWkCart.cCartPlan Plan(int sort) => new cCnWkCart.cCartPlan(1)

@@ -5,9 +5,9 @@ using brimeLin;
 using GALTENIX;
 using Xunit;
 
-namespace Tests.P003
+namespace Tests.News
 {
-    [Collection("P003")]
+    [Collection("News")]
     public class SystemUpdateTests
     {
         readonly StandIn standIn;

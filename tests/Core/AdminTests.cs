@@ -4,9 +4,9 @@ using GALTENIX.Auth;
 using GALTENIX.SystemXml;
 using Xunit;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class AdminTests
     {
         // With no dongle attached only User mode is enabled, and asking for Admin selects nothing.

@@ -7,9 +7,9 @@ using Selveno.Talraro.Common.IO;
 using Xunit;
 using DBsetting = GALTENIX.GALTENIXPath.DBsetting;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class PathTests
     {
         // The DB list is parsed, selected per category, extended and written back.

@@ -7,7 +7,7 @@ using GALTENIX;
 using Selveno.Talraro.Common.GALTENIX;
 using Xunit;
 
-namespace Tests.P003
+namespace Tests.News
 {
     /// <summary>
     /// The stand-in server on a free port with a copy of stubs/data, and a program folder (Bin) holding the
@@ -17,7 +17,7 @@ namespace Tests.P003
     public sealed class StandIn : IDisposable
     {
         readonly StubServer.Server server;
-        readonly string root = Path.Combine(Path.GetTempPath(), "t003", Guid.NewGuid().ToString("N"));
+        readonly string root = Path.Combine(Path.GetTempPath(), "news", Guid.NewGuid().ToString("N"));
 
         public StandIn()
         {
@@ -45,7 +45,7 @@ namespace Tests.P003
             var ext = Path.Combine(root, "Bin", "ccad.ini__#SELVENO#");
             if (ccadIni == null) File.Delete(ext);
             else File.WriteAllText(ext, ccadIni);
-            var domain = AppDomain.CreateDomain("P003", null, AppDomain.CurrentDomain.SetupInformation);
+            var domain = AppDomain.CreateDomain("News", null, AppDomain.CurrentDomain.SetupInformation);
             domain.SetData("root", root);
             domain.SetData("url", server.Url);
             try
@@ -72,6 +72,6 @@ namespace Tests.P003
         public void Dispose() => server.Dispose();
     }
 
-    [CollectionDefinition("P003")]
-    public class P003Collection : ICollectionFixture<StandIn> { }
+    [CollectionDefinition("News")]
+    public class NewsCollection : ICollectionFixture<StandIn> { }
 }

@@ -6,7 +6,7 @@ using Selveno.Talraro.Common.GALTENIX;
 using StubServer;
 using Xunit;
 
-namespace Tests.P005Auth
+namespace Tests.Licence
 {
     /// <summary>
     /// The dongle and licence checks, on a machine with no dongle (native stand-ins) against the

@@ -7,9 +7,9 @@ using GALTENIX.DbClass.Connector;
 using Xunit;
 using Field = GALTENIX.DbClass.Connector.cCnWkCart.Field;
 
-namespace Tests.P001
+namespace Tests.Core
 {
-    [Collection("P001")]
+    [Collection("Core")]
     public class SQLiteTests
     {
         const string CartTable = "CREATE TABLE wk_cart (ShareID INTEGER, CartID INTEGER, UpdateTime DATETIME, Update_ID TEXT, Kind INTEGER, Version TEXT, Parent INTEGER, Sort INTEGER, GUID TEXT, BaseGUID TEXT, DisplayName TEXT, Description TEXT, Detail TEXT, VisibleFlg INTEGER, VirtualPath TEXT, FilePath TEXT, ItemType INTEGER, ttlcd INTEGER, CheckOutState INTEGER, CheckOut_ID TEXT, CheckOutTime DATETIME, AuthX REAL, AuthY REAL, UpdateFlg INTEGER)";

@@ -7,7 +7,7 @@ using System.Threading;
 using Ionic.Zip;
 using Xunit;
 
-namespace Tests.P007
+namespace Tests.Updater
 {
     public class UpdFlsDeCmpTest
     {
