@@ -9,7 +9,7 @@ namespace GALTENIX.Start
 {
     /// <summary>
     /// GALTENIX.exe &lt;command&gt; [args]: each command is a static method of this class
-    /// (one file a part: Commands005.cs, ...) that opens the command's own dialog or runs its workflow.
+    /// (one file a part: SpxCommand.cs, ...) that opens the command's own dialog or runs its workflow.
     /// </summary>
     static partial class Program
     {

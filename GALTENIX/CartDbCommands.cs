@@ -13,7 +13,7 @@ namespace GALTENIX.Start
     static partial class Program
     {
         /// <summary>Loads the node and program settings, as the main window does at its start.</summary>
-        static void LoadSettings002()
+        static void LoadSettings()
         {
             Config.NodeSet.LoadFromXmlFileOrDefault();
             SelvenoSettings.LoadFromXmlFile("");
@@ -26,7 +26,7 @@ namespace GALTENIX.Start
         /// </summary>
         static int Rebuild(string[] args)
         {
-            LoadSettings002();
+            LoadSettings();
             string db = Path.GetFullPath(args[0]);
             int kind = args.Length > 1 ? int.Parse(args[1]) : 1;
             int count;
@@ -46,7 +46,7 @@ namespace GALTENIX.Start
         /// <summary>favomigrate &lt;components&gt; &lt;favorites&gt; &lt;user&gt;: moves the .ini plans of components into GUID folders of favorites.</summary>
         static int FavoMigrate(string[] args)
         {
-            LoadSettings002();
+            LoadSettings();
             Console.WriteLine(FavoMigrationDialog.ShowDialog(Path.GetFullPath(args[0]), Path.GetFullPath(args[1]), args[2]));
             return 0;
         }
@@ -54,7 +54,7 @@ namespace GALTENIX.Start
         /// <summary>sort &lt;db&gt; &lt;shareid&gt; &lt;cartid&gt;: orders and shows/hides the children of a folder; OK saves.</summary>
         static int Sort(string[] args)
         {
-            LoadSettings002();
+            LoadSettings();
             int saved = SortList.ShowDialog(Path.GetFullPath(args[0]), int.Parse(args[1]), int.Parse(args[2]));
             Console.WriteLine(saved);
             return saved == 1 ? 0 : 1;
@@ -66,7 +66,7 @@ namespace GALTENIX.Start
         /// </summary>
         static int ZipExport(string[] args)
         {
-            LoadSettings002();
+            LoadSettings();
             var dbBase = new DBBase { DBPath = Path.GetFullPath(args[0]) };
             string dir = Path.GetDirectoryName(dbBase.DBPath);
             DataSet.wk_cartRow row = dbBase.wk_cartTableAdapter.GetCartID(0, long.Parse(args[1])).First();
