@@ -83,7 +83,7 @@ namespace Selveno.Talraro.WWW.Files
                 var result2 = result_s.Except(ItemData.Select(a => a.GUID)).ToArray();
                 // Catalogued parts the plan uses whose Ext1 carries either refresh marker; these
                 // are downloaded again.
-                var result3 = ItemData.Where(a => result_s.Contains(a.GUID) && (a.Ext1.Contains("1708091427") || a.Ext1.Contains("1708091428"))).Select(a => a.GUID).ToArray();
+                var result3 = ItemData.Where(a => result_s.Contains(a.GUID) && ((a.Ext1 ?? string.Empty).Contains("1708091427") || (a.Ext1 ?? string.Empty).Contains("1708091428"))).Select(a => a.GUID).ToArray();
                 // The dialog opens only when something is missing or marked, and its own result is
                 // not returned.
                 if (!(result2.Length == 0 && result3.Length == 0))
