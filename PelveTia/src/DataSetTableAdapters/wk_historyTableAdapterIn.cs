@@ -111,13 +111,13 @@ namespace PelveTia.DataSetTableAdapters
             Connection.ConnectionString = DBConnectionString;
             int i = 0;
             if (this.AutoTransaction) { transactionStart(); }
+            else { OpenConnection(); }
             SQLiteCommand command;
             try
             {
                 command = new SQLiteCommand();
                 command.CommandText = SQL.Create_Wkhistory;
                 command.Connection = Connection;
-                if (Connection.State != ConnectionState.Open) { Connection.Open(); }
 
                 // CREATE TABLE reports 0 affected rows, so i is 0 even when the table is created.
                 i += command.ExecuteNonQuery();
