@@ -61,18 +61,20 @@ namespace Tests.Core
             Assert.False(adp.UsefulDb(new[] { "wk_cart", "wk_item_dl" }));
         }
 
-        // The SQL functions the adapter registers: decimal sum and random.
+        // The SQL functions the adapter registers: decimal sum (skipping NULL) and random.
         [Fact]
         public void SumIsDecimalAndRandomAnswers()
         {
             var adp = new SelvenoSQLiteAdp();
             adp.Connect(NewDb());
-            adp.ExecuteNonQuery("INSERT INTO wk_cart (CartID, AuthX) VALUES (1, 0.1), (2, 0.2)");
+            adp.ExecuteNonQuery("INSERT INTO wk_cart (CartID, AuthX) VALUES (1, 0.1), (2, 0.2), (3, NULL)");
 
             var row = SQLiteAdapter.Instance.ExecuteReader("SELECT NETFX_Sum(AuthX), NETFX_RANDOM() FROM wk_cart")[0];
+            var onlyNull = SQLiteAdapter.Instance.ExecuteReader("SELECT NETFX_Sum(AuthX) FROM wk_cart WHERE CartID = 3")[0];
             adp.Disconnect();
 
             Assert.Equal(0.3m, decimal.Parse(row[0]));
+            Assert.Equal("", onlyNull[0]);
             Assert.True(long.Parse(row[1]) >= 0);
         }
     }

@@ -265,6 +265,10 @@ namespace GALTENIX.DbClass {
         }
 
         public override void Step(object[] args, int stepNumber, ref object contextData) {
+            // NULL values are skipped, as SUM skips them.
+            if (args[0] is DBNull) {
+                return;
+            }
             Context context = contextData as Context;
             if (context == null) {
                 context = (Context)(contextData = new Context());
@@ -276,8 +280,8 @@ namespace GALTENIX.DbClass {
 
         public override object Final(object contextData) {
             Context context = contextData as Context;
-            // With no rows, Step never runs and contextData stays null, so the result is SQL NULL,
-            // as with SUM.
+            // With no rows, or only NULLs, no context is made and contextData stays null, so the
+            // result is SQL NULL, as with SUM.
             return context != null ? context.Value : (object)null;
         }
     }
