@@ -55,6 +55,11 @@ namespace Tests.CartDb
 
             Assert.Equal(1, db.wk_cartTableAdapter.UpSortNoVisibleFlg(3, 1, 0, 2));
             Assert.Equal((3L, 1L, 1L), db.wk_cartTableAdapter.GetCartID(0, 2).Select(r => (r.Sort, r.VisibleFlg, r.UpdateFlg)).Single());
+
+            // A row with an empty non-null column is not inserted, and the caller is told.
+            var items = db.wk_item_dlTableAdapter.GetData();
+            Assert.Throws<System.Data.SQLite.SQLiteException>(() => db.wk_item_dlTableAdapter.InsertData(items, (DataSet.wk_item_dlRow)items.NewRow()));
+            Assert.Throws<System.Data.SQLite.SQLiteException>(() => db.wk_cartTableAdapter.InsertData(table, (DataSet.wk_cartRow)table.NewRow()));
         }
 
         // The rebuild adds the items of the GUID folders beside the DB, with their folders; a folder whose

@@ -466,6 +466,7 @@ namespace PelveTia.DataSetTableAdapters
 
                 StringBuilder sb = new StringBuilder();
                 sb.Append(ex.ToString());
+                throw new SQLiteException(ex.ToString());
             }
             finally
             {
@@ -535,6 +536,7 @@ namespace PelveTia.DataSetTableAdapters
 
                 StringBuilder sb = new StringBuilder();
                 sb.Append(ex.ToString());
+                throw new SQLiteException(ex.ToString());
             }
             finally
             {

@@ -359,11 +359,11 @@ namespace PelveTia.DataSetTableAdapters
             }
             catch (Exception Ex)
             {
-                // The error is not rethrown, so on failure the table comes back unchanged, or
-                // holding only what Load had added.
+                // Rethrown after the rollback, as in Insert, so callers see the failure.
                 this.transactionRollBack();
                 StringBuilder sb = new StringBuilder();
                 sb.Append(Ex.ToString());
+                throw new SQLiteException(Ex.ToString());
             }
             finally
             {
@@ -438,11 +438,11 @@ namespace PelveTia.DataSetTableAdapters
             }
             catch (Exception Ex)
             {
-                // Not rethrown here, unlike the overrides below: a failure leaves the table as it
-                // stood.
+                // Rethrown after the rollback, as in the overrides below, so callers see the failure.
                 this.transactionRollBack();
                 StringBuilder sb = new StringBuilder();
                 sb.Append(Ex.ToString());
+                throw new SQLiteException(Ex.ToString());
             }
             finally
             {
@@ -520,8 +520,8 @@ namespace PelveTia.DataSetTableAdapters
             catch (Exception Ex)
             {
                 this.transactionRollBack();
-                // Rethrown after the rollback, so unlike InsertData, callers see a failed Insert
-                // as an exception.
+                // Rethrown after the rollback, so unlike the InsertData that returns a count,
+                // callers see a failed Insert as an exception.
                 throw new SQLiteException(Ex.ToString());
             }
             finally
