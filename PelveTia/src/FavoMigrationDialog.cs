@@ -258,6 +258,11 @@ namespace PelveTia
 				{
 					if (ProgressBar1 != null)
 					{
+						// A migration stopped by an error is reported before the dialog closes.
+						if (e.Error != null)
+						{
+							MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 						// Closing ends ShowDialog, so the static ShowDialog methods return once
 						// the worker finishes or is cancelled.
 						form.Close();

@@ -223,6 +223,11 @@ namespace PelveTia
 				{
 					if (this.ProgressBar1 != null)
 					{
+						// A rebuild stopped by an error is reported before the dialog closes.
+						if (e.Error != null)
+						{
+							MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 						newprogressBox.Close();
 					}
 				}));
