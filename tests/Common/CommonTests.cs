@@ -68,6 +68,9 @@ namespace Tests.Common
         public void RegistrySettingsGiveTheServerUrls()
         {
             ExRegistry.LocalMachineSetValue(RegSet.LM_Key, "url_update_primary", "http://127.0.0.1:8765/", Microsoft.Win32.RegistryView.Registry32);
+            using (var work = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegSet.Work))
+                work.SetValue("__targv01", Path.Combine(NewDir(), "AAAAAAAA-0000-0000-0000-000000000001", "_sys_galtenix", "plan.spx"));
+            Assert.Equal("AAAAAAAA-0000-0000-0000-000000000001", RegSet.OpenGUID);
             Assert.Equal("http://127.0.0.1:8765/", WebSet.PrimaryServer);
             Assert.Equal(5000, WebSet.ServerTimeout);
             Selveno.Talraro.Common.Anoto.RegSet.SetFlag();

@@ -121,9 +121,9 @@ namespace Selveno.Talraro.Common.GALTENIX
                 if (string.IsNullOrEmpty(path) == false)
                 {
                     var fi = new FileInfo(path);
-                    // Returns the full path of the grandparent directory, not a bare name. For
-                    // example, "C:\a\b\c\f.spx" gives "C:\a\b".
-                    guid = fi.Directory.Parent.FullName;
+                    // The GUID folder is the grandparent of the file. For example,
+                    // "C:\a\b\c\f.spx" gives "b".
+                    guid = fi.Directory.Parent.Name;
                 }
                 return guid;
             }
