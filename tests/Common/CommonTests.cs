@@ -139,6 +139,9 @@ namespace Tests.Common
         {
             public string Name { get; set; }
             public long Size { get; set; }
+            public int? Count { get; set; }
+            public DateTime Time { get; set; }
+            public Row Parent { get; set; }
         }
 
         [Fact]
@@ -159,6 +162,17 @@ namespace Tests.Common
             or.AddQuery(LamdaUtility.QueryType.StringForward, "Name", "Win");
             or.AddQuery(LamdaUtility.QueryType.StringBackward, "Name", "-A");
             Assert.Equal(["Door-A", "Window"], rows.Where(LamdaUtility<Row>.GetPredicate(or).Compile()).Select(r => r.Name));
+
+            // An int keyword on a nullable int, a time with milliseconds, and a dotted name into a sub-object.
+            var time = new DateTime(2026, 1, 2, 3, 4, 5, 678);
+            rows[1].Count = 3;
+            rows[1].Time = time;
+            rows.ForEach(r => r.Parent = new Row { Name = r.Name.ToUpper() });
+            var typed = new LamdaUtility { AndOr = LamdaUtility.AndOrType.AND };
+            typed.AddQuery(LamdaUtility.QueryType.Equal, "Count", 3);
+            typed.AddQuery(LamdaUtility.QueryType.Equal, "Time", time);
+            typed.AddQuery(LamdaUtility.QueryType.Equal, "Parent.Name", "DOOR-B");
+            Assert.Equal(["door-b"], rows.Where(LamdaUtility<Row>.GetPredicate(typed).Compile()).Select(r => r.Name));
         }
 
         [Fact]

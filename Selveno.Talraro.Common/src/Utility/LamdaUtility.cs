@@ -149,7 +149,7 @@ namespace Selveno.Talraro.Common.Utility
         {
             Expression exp = null;
 
-            MemberExpression member = Expression.PropertyOrField(param, itemName);
+            MemberExpression member = (MemberExpression)itemName.Split('.').Aggregate((Expression)param, Expression.PropertyOrField);
 
             switch (type)
             {
@@ -174,7 +174,7 @@ namespace Selveno.Talraro.Common.Utility
                                     {
                                         int outnum;
                                         int.TryParse(keyword.ToString(), out outnum);
-                                        con = Expression.Constant(Convert.ToInt64(outnum));
+                                        con = Expression.Constant(Convert.ChangeType(outnum, Nullable.GetUnderlyingType(member.Type) ?? member.Type), member.Type);
                                     }
                                     break;
                                 case "Int64":
@@ -186,8 +186,7 @@ namespace Selveno.Talraro.Common.Utility
                                     break;
                                 case "DateTime":
                                     {
-                                        DateTime dt;
-                                        DateTime.TryParse(keyword.ToString(), out dt);
+                                        DateTime dt = (DateTime)keyword;
                                         con = Expression.Constant(dt);
                                     }
                                     break;
