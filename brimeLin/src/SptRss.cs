@@ -878,8 +878,8 @@ namespace brimeLin
             Stream Stream=await DownloadFileAsync(url);
             if (Stream == null) return;
 
-            //Stream→ファイル書き出し
-            using (FileStream FS = System.IO.File.Create(@"D:\webdownload\rss.xml"))
+            //Stream→ファイル書き出し (RSS のキャッシュと同じ設定フォルダ)
+            using (FileStream FS = System.IO.File.Create(Path.Combine(SettingApplicationData.FullName, "rss.xml")))
             {
                 Stream.CopyTo(FS);
                 FS.Flush();

@@ -70,9 +70,16 @@ namespace Tests.News
         [Fact] // Mode 0: the login POST sets the cookie the next feed is read with; items of a product not in use are left out
         public void Mode0_LogsInOnceAndDropsItemsOfProductsNotInUse() => standIn.Run(() =>
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(Cache));
             Assert.Equal(new[] { "/modules/news/article.php?storyid=12", "/modules/news/article.php?storyid=9",
                 "/modules/faq/index.php?cat_id=3&faq_id=41" }, Links(Read("GX-0001")));
             Assert.Contains("/modules/fusezu/article.php?storyid=7", Links(Read("GX-0001", fusezu: 1)));
+
+            // What the Basic login reads is stored in the settings folder, as the caches are.
+            string stored = Path.Combine(GALTENIXPath.SettingApplicationData.FullName, "rss.xml");
+            new SptRss(new PrmSptRss { Uname = "GX-0001" }, RssKind.SUPPORT).BasicLogin(StandIn.Url + "user.php", StandIn.Url + "rss/support.xml");
+            for (int i = 0; i < 100 && !File.Exists(stored); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            Assert.True(File.Exists(stored));
         }, "[mode]\r\nconcier_D=0\r\n");
 
         [Fact] // a refused login shows the offline row and leaves the cache as it was
